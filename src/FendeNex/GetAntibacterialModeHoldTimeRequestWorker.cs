@@ -1,0 +1,80 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace FendeNex
+{
+  /// <summary>
+  /// Provides a setting request worker to read device settings.
+  /// </summary>
+  internal class GetAntibacterialModeHoldTimeRequestWorker : GetSettingRequestWorker
+  {         
+    /// <summary>
+    /// Holds the device settings.
+    /// </summary>
+    private DeviceSettings settings;
+
+    /// <summary>
+    /// Initializes a new instance of the GetAntibacterialModeHoldTimeRequestWorker class.
+    /// </summary>
+    /// <param name="newRetryAttempts">Specifies the number of SECONDS until the request times out, if no response is received.</param>
+    /// <param name="newCallback">Reference to a ProgressChangeEventHandler to be used to communicate with the caller.</param>
+    /// <param name="newSettings">Specifies the device settings.</param>
+    public GetAntibacterialModeHoldTimeRequestWorker(int newRetryAttempts, System.ComponentModel.ProgressChangedEventHandler newCallback, DeviceSettings newSettings) 
+      : base(newRetryAttempts, newCallback)
+    {
+      this.settings = newSettings;
+
+      // The index is set before the worker starts so the request carries id 16. This is the same
+      // id the apply worker uses for hold time.
+      base.SettingIndex = 16; // 0x10
+
+      Worker.RunWorkerAsync();
+    }
+
+    /// <summary>
+    /// Provides a result callback method to handle the response of the device
+    /// to this request.
+    /// </summary>
+    /// <param name="result">Specifies the result of the request.</param>
+    /// <param name="data">Specifies the request data, if the response was sucessfull.</param>
+    /// <returns>True if the device response was sucessfully handled; false, otherwise.</returns>
+    public override bool ResultCallback(GetSettingRequestWorker.GetSettingRequestResults result, byte[] data)
+    {
+      switch (result)
+      {
+        case GetSettingRequestWorker.GetSettingRequestResults.RESPONSE_RECEIVED:
+          UInt16 value;
+
+          // A valid reply is exactly three bytes: the echoed id 0x10 followed by two value bytes.
+          // Any other reply returns false without touching settings.
+          if (data.Length == 3 &&
+              data[0] == 0x10 &&
+              AntibacterialModeHoldTimeSetting.TryParse(data.Skip(1).Take(2).ToArray(), out value))
+          {
+            this.settings.AntibacterialModeHoldTime.Value = value;
+
+            // The progress codes are 816xx, where 00 means read, 01 means rejected and 02 means
+            // timed out.
+            Worker.ReportProgress(81600, this.settings);
+
+            return true;
+          }
+
+          // Returning false means the response was not accepted for this request.
+          return false;
+
+        case GetSettingRequestWorker.GetSettingRequestResults.REQUEST_REJECTED:
+          Worker.ReportProgress(81601);
+          return true;
+
+        case GetSettingRequestWorker.GetSettingRequestResults.REQUEST_TIMEDOUT:
+          Worker.ReportProgress(81602);
+          return true;
+      }
+
+      return false;
+    }
+  }
+}

@@ -1,0 +1,79 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace FendeNex
+{
+  /// <summary>
+  /// Provides a setting request worker to read device settings.
+  /// </summary>
+  internal class GetAntibacterialModePeriodRequestWorker : GetSettingRequestWorker
+  {         
+    /// <summary>
+    /// Holds the device settings.
+    /// </summary>
+    private DeviceSettings settings;
+
+    /// <summary>
+    /// Initializes a new instance of the GetAntibacterialModePeriodRequestWorker class.
+    /// </summary>
+    /// <param name="newRetryAttempts">Specifies the number of SECONDS until the request times out, if no response is received.</param>
+    /// <param name="newCallback">Reference to a ProgressChangeEventHandler to be used to communicate with the caller.</param>
+    /// <param name="newSettings">Specifies the device settings.</param>
+    public GetAntibacterialModePeriodRequestWorker(int newRetryAttempts, System.ComponentModel.ProgressChangedEventHandler newCallback, DeviceSettings newSettings) 
+      : base(newRetryAttempts, newCallback)
+    {
+      this.settings = newSettings;
+
+      // Period uses id 15, matching the record id in the apply payload.
+      base.SettingIndex = 15; // 0x0F
+
+      Worker.RunWorkerAsync();
+    }
+
+    /// <summary>
+    /// Provides a result callback method to handle the response of the device
+    /// to this request.
+    /// </summary>
+    /// <param name="result">Specifies the result of the request.</param>
+    /// <param name="data">Specifies the request data, if the response was sucessfull.</param>
+    /// <returns>True if the device response was sucessfully handled; false, otherwise.</returns>
+    public override bool ResultCallback(GetSettingRequestWorker.GetSettingRequestResults result, byte[] data)
+    {
+      switch (result)
+      {
+        case GetSettingRequestWorker.GetSettingRequestResults.RESPONSE_RECEIVED:
+          UInt16 value;
+
+          // The reply must be three bytes, echo id 0x0F and carry two value bytes, or it is
+          // rejected with false.
+          if (data.Length == 3 &&
+              data[0] == 0x0F &&
+              AntibacterialModePeriodSetting.TryParse(data.Skip(1).Take(2).ToArray(), out value))
+          {
+            this.settings.AntibacterialModePeriod.Value = value;
+
+            // The progress codes are 815xx, where 00 means read, 01 means rejected and 02 means
+            // timed out.
+            Worker.ReportProgress(81500, this.settings);
+
+            return true;
+          }
+
+          // Returning false leaves the stored period unchanged.
+          return false;
+
+        case GetSettingRequestWorker.GetSettingRequestResults.REQUEST_REJECTED:
+          Worker.ReportProgress(81501);
+          return true;
+
+        case GetSettingRequestWorker.GetSettingRequestResults.REQUEST_TIMEDOUT:
+          Worker.ReportProgress(81502);
+          return true;
+      }
+
+      return false;
+    }
+  }
+}

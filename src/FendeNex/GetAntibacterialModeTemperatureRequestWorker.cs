@@ -1,0 +1,78 @@
+using System.CodeDom.Compiler;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace FendeNex
+{
+  /// <summary>
+  /// Provides a setting request worker to read device settings.
+  /// </summary>
+  internal class GetAntibacterialModeTemperatureRequestWorker : GetSettingRequestWorker
+  {         
+    /// <summary>
+    /// Holds the device settings.
+    /// </summary>
+    private DeviceSettings settings;
+
+    /// <summary>
+    /// Initializes a new instance of the GetAntibacterialModeTemperatureRequestWorker class.
+    /// </summary>
+    /// <param name="newRetryAttempts">Specifies the number of SECONDS until the request times out, if no response is received.</param>
+    /// <param name="newCallback">Reference to a ProgressChangeEventHandler to be used to communicate with the caller.</param>
+    /// <param name="newSettings">Specifies the device settings.</param>
+    public GetAntibacterialModeTemperatureRequestWorker(int newRetryAttempts, System.ComponentModel.ProgressChangedEventHandler newCallback, DeviceSettings newSettings) 
+      : base(newRetryAttempts, newCallback)
+    {
+      this.settings = newSettings;
+
+      // Id 14 matches the antibacterial temperature record in the apply payload.
+      base.SettingIndex = 14; // 0x0E
+
+      Worker.RunWorkerAsync();
+    }
+
+    /// <summary>
+    /// Provides a result callback method to handle the response of the device
+    /// to this request.
+    /// </summary>
+    /// <param name="result">Specifies the result of the request.</param>
+    /// <param name="data">Specifies the request data, if the response was sucessfull.</param>
+    /// <returns>True if the device response was sucessfully handled; false, otherwise.</returns>
+    public override bool ResultCallback(GetSettingRequestWorker.GetSettingRequestResults result, byte[] data)
+    {
+      switch (result)
+      {
+        case GetSettingRequestWorker.GetSettingRequestResults.RESPONSE_RECEIVED:
+          double value;
+
+          // The two value bytes are parsed into a double. The reply must be exactly the echoed id
+          // 0x0E plus two bytes.
+          if (data.Length == 3 &&
+              data[0] == 0x0E &&
+              AntibacterialModeTemperatureSetting.TryParse(data.Skip(1).Take(2).ToArray(), out value))
+          {
+            this.settings.AntibacterialModeTemperature.Value = value;
+
+            // The progress codes are 814xx, where 00 means read, 01 means rejected and 02 means
+            // timed out.
+            Worker.ReportProgress(81400, this.settings);
+
+            return true;
+          }
+
+          // Returning false leaves the stored temperature unchanged.
+          return false;
+
+        case GetSettingRequestWorker.GetSettingRequestResults.REQUEST_REJECTED:
+          Worker.ReportProgress(81401);
+          return true;
+
+        case GetSettingRequestWorker.GetSettingRequestResults.REQUEST_TIMEDOUT:
+          Worker.ReportProgress(81402);
+          return true;
+      }
+
+      return false;
+    }
+  }
+}

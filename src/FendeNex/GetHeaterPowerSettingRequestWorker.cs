@@ -1,0 +1,56 @@
+using System.ComponentModel;
+using System.Linq;
+
+namespace FendeNex
+{
+    class GetHeaterPowerSettingRequestWorker : GetSettingRequestWorker
+    {
+        private DeviceSettings settings;
+
+        public GetHeaterPowerSettingRequestWorker(int newRetryAttempts, ProgressChangedEventHandler newCallback, DeviceSettings newSettings) : base(newRetryAttempts, newCallback)
+        {
+            settings = newSettings;
+
+            SettingIndex = (byte)SettingIndexEnum.HEATER_POWER;
+
+            Worker.RunWorkerAsync();
+        }
+
+        public override bool ResultCallback(GetSettingRequestResults result, byte[] data)
+        {
+            switch (result)
+            {
+                case GetSettingRequestResults.RESPONSE_RECEIVED:
+
+                    if (data.Length == 3 &&
+                        data[0] == (byte)SettingIndexEnum.HEATER_POWER &&
+                        HeaterPowerSetting.TryParse(data.Skip(1).Take(2).ToArray(), out ushort heaterPowerSettingValue))
+                    {
+                        settings.HeaterPower.Value = heaterPowerSettingValue;
+
+                        Worker.ReportProgress(80000, settings);  // REQUEST HEATER_VOLUME_SETTING_REQUEST_WORKER SETTING
+
+                        return true;
+                    }
+
+                    return false;  // CONTINUE RECEIVING REQUEST RESPONSE
+
+                case GetSettingRequestResults.REQUEST_REJECTED:
+
+                    Worker.ReportProgress(80001);  // REQUEST REJECTED
+
+                    return true; // FINISH THIS REQUEST
+
+                case GetSettingRequestResults.REQUEST_TIMEDOUT:
+
+                    Worker.ReportProgress(80002);  // REQUEST TIMEDOUT
+
+                    return true; // FINISH THIS REQUEST
+
+                default:
+
+                    return false; // ERROR
+            }
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using System.ComponentModel;
+using System.Linq;
+
+namespace FendeNex
+{
+    class GetNoWaterProtectionEnableSettingRequestWorker : GetSettingRequestWorker
+    {
+        private DeviceSettings settings;
+
+        public GetNoWaterProtectionEnableSettingRequestWorker(int newRetryAttempts, ProgressChangedEventHandler newCallback, DeviceSettings newSettings) : base(newRetryAttempts, newCallback)
+        {
+            settings = newSettings;
+
+            SettingIndex = (byte)SettingIndexEnum.NO_WATER_PROTECTION_ENABLE;
+
+            Worker.RunWorkerAsync();
+        }
+
+        public override bool ResultCallback(GetSettingRequestResults result, byte[] data)
+        {
+            switch (result)
+            {
+                case GetSettingRequestResults.RESPONSE_RECEIVED:
+
+                    if (data.Length == 2 &&
+                        data[0] == (byte)SettingIndexEnum.NO_WATER_PROTECTION_ENABLE &&
+                        NoWaterProtectionEnableSetting.TryParse(data.Skip(1).Take(1).ToArray(), out bool sensorTemperatureDifferentialValue))
+                    {
+                        settings.NoWaterProtectionEnable.Value = sensorTemperatureDifferentialValue;
+
+                        Worker.ReportProgress(81200, settings);  // REQUEST ANTIBACTERIAL_MODE_ENABLE_REQUEST_WORKER SETTING
+
+                        return true;
+                    }
+
+                    return false;  // CONTINUE RECEIVING REQUEST RESPONSE
+
+                case GetSettingRequestResults.REQUEST_REJECTED:
+
+                    Worker.ReportProgress(81201);  // REQUEST REJECTED
+
+                    return true; // FINISH THIS REQUEST
+
+                case GetSettingRequestResults.REQUEST_TIMEDOUT:
+
+                    Worker.ReportProgress(81202);  // REQUEST TIMEDOUT
+
+                    return true; // FINISH THIS REQUEST
+
+                default:
+
+                    return false; // ERROR
+            }
+        }
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace FendeNex
+{
+  /// <summary>
+  /// Provides a setting request worker to read device settings.
+  /// </summary>
+  internal class GetSensor1HeightSettingRequestWorker : GetSettingRequestWorker
+  {         
+    /// <summary>
+    /// Holds the device settings.
+    /// </summary>
+    private DeviceSettings settings;
+
+    /// <summary>
+    /// Initializes a new instance of the GetSensor1HeightSettingRequestWorker class.
+    /// </summary>
+    /// <param name="newRetryAttempts">Specifies the number of SECONDS until the request times out, if no response is received.</param>
+    /// <param name="newCallback">Reference to a ProgressChangeEventHandler to be used to communicate with the caller.</param>
+    /// <param name="newSettings">Specifies the device settings.</param>
+    public GetSensor1HeightSettingRequestWorker(int newRetryAttempts, System.ComponentModel.ProgressChangedEventHandler newCallback, DeviceSettings newSettings) 
+      : base(newRetryAttempts, newCallback)
+    {
+      this.settings = newSettings;
+
+      // Id 7 is sensor height index 0, and ids 7 to 9 map to SensorHeight[0] through [2].
+      base.SettingIndex = 7; // 0x07
+
+      Worker.RunWorkerAsync();
+    }
+
+    /// <summary>
+    /// Provides a result callback method to handle the response of the device
+    /// to this request.
+    /// </summary>
+    /// <param name="result">Specifies the result of the request.</param>
+    /// <param name="data">Specifies the request data, if the response was sucessfull.</param>
+    /// <returns>True if the device response was sucessfully handled; false, otherwise.</returns>
+    public override bool ResultCallback(GetSettingRequestWorker.GetSettingRequestResults result, byte[] data)
+    {
+      switch (result)
+      {
+        case GetSettingRequestWorker.GetSettingRequestResults.RESPONSE_RECEIVED:
+          UInt16 value;
+
+          // The reply must be three bytes, echo id 0x07 and carry a two-byte unsigned value.
+          if (data.Length == 3 &&
+              data[0] == 0x07 &&
+              SensorHeightSetting.TryParse(data.Skip(1).Take(2).ToArray(), out value))
+          {
+            this.settings.SensorHeight[0].Value = value;
+
+            // The progress codes are 807xx, where 00 means read, 01 means rejected and 02 means
+            // timed out.
+            Worker.ReportProgress(80700, this.settings);
+
+            return true;
+          }
+
+          // Returning false leaves SensorHeight[0] unchanged.
+          return false;
+
+        case GetSettingRequestWorker.GetSettingRequestResults.REQUEST_REJECTED:
+          Worker.ReportProgress(80701);
+          return true;
+
+        case GetSettingRequestWorker.GetSettingRequestResults.REQUEST_TIMEDOUT:
+          Worker.ReportProgress(80702);
+          return true;
+      }
+
+      return false;
+    }
+  }
+}

@@ -1,0 +1,56 @@
+using System.ComponentModel;
+using System.Linq;
+
+namespace FendeNex
+{
+    class GetSensor2EnableSettingRequestWorker : GetSettingRequestWorker
+    {
+        private DeviceSettings settings;
+
+        public GetSensor2EnableSettingRequestWorker(int newRetryAttempts, ProgressChangedEventHandler newCallback, DeviceSettings newSettings) : base(newRetryAttempts, newCallback)
+        {
+            settings = newSettings;
+
+            SettingIndex = (byte)SettingIndexEnum.SENSOR_ENABLE_2;
+
+            Worker.RunWorkerAsync();
+        }
+
+        public override bool ResultCallback(GetSettingRequestResults result, byte[] data)
+        {
+            switch (result)
+            {
+                case GetSettingRequestResults.RESPONSE_RECEIVED:
+
+                    if (data.Length == 2 &&
+                        data[0] == (byte)SettingIndexEnum.SENSOR_ENABLE_2 &&
+                        SensorEnableSetting.TryParse(data.Skip(1).Take(1).ToArray(), out bool sensorEnableSettingValue))
+                    {
+                        settings.SensorEnable[1].Value = sensorEnableSettingValue;
+
+                        Worker.ReportProgress(80500, settings);  // REQUEST SENSOR_3_ENABLE SETTING
+
+                        return true;
+                    }
+
+                    return false;  // CONTINUE RECEIVING REQUEST RESPONSE
+
+                case GetSettingRequestResults.REQUEST_REJECTED:
+
+                    Worker.ReportProgress(80501);  // REQUEST REJECTED
+
+                    return true; // FINISH THIS REQUEST
+
+                case GetSettingRequestResults.REQUEST_TIMEDOUT:
+
+                    Worker.ReportProgress(80502);  // REQUEST TIMEDOUT
+
+                    return true; // FINISH THIS REQUEST
+
+                default:
+
+                    return false; // ERROR
+            }
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using System.ComponentModel;
+using System.Linq;
+
+namespace FendeNex
+{
+    class GetSensor3HeightSettingRequestWorker : GetSettingRequestWorker
+    {
+        private DeviceSettings settings;
+
+        public GetSensor3HeightSettingRequestWorker(int newRetryAttempts, ProgressChangedEventHandler newCallback, DeviceSettings newSettings) : base(newRetryAttempts, newCallback)
+        {
+            settings = newSettings;
+
+            SettingIndex = (byte)SettingIndexEnum.SENSOR_HEIGHT_3;
+
+            Worker.RunWorkerAsync();
+        }
+
+        public override bool ResultCallback(GetSettingRequestResults result, byte[] data)
+        {
+            switch (result)
+            {
+                case GetSettingRequestResults.RESPONSE_RECEIVED:
+
+                    if (data.Length == 3 &&
+                        data[0] == (byte)SettingIndexEnum.SENSOR_HEIGHT_3 &&
+                        SensorHeightSetting.TryParse(data.Skip(1).Take(2).ToArray(), out ushort sensorHeightSettingValue))
+                    {
+                        settings.SensorHeight[2].Value = sensorHeightSettingValue;
+
+                        Worker.ReportProgress(80900, settings);  // REQUEST GET_FREEZE_PROTECTION_ENABLE_REQUEST_WORKER SETTING
+
+                        return true;
+                    }
+
+                    return false;  // CONTINUE RECEIVING REQUEST RESPONSE
+
+                case GetSettingRequestResults.REQUEST_REJECTED:
+
+                    Worker.ReportProgress(80901);  // REQUEST REJECTED
+
+                    return true; // FINISH THIS REQUEST
+
+                case GetSettingRequestResults.REQUEST_TIMEDOUT:
+
+                    Worker.ReportProgress(80902);  // REQUEST TIMEDOUT
+
+                    return true; // FINISH THIS REQUEST
+
+                default:
+
+                    return false; // ERROR
+            }
+        }
+    }
+}

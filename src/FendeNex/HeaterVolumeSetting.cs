@@ -1,0 +1,85 @@
+using System;
+namespace FendeNex
+{
+    /// <summary>
+    /// Unsigned 16-bit value, 0 to 60000 when parsed from text.
+    /// </summary>
+    internal class HeaterVolumeSetting
+    {
+        public const UInt16 MinValue = 0;
+        public const UInt16 MaxValue = 60000;
+
+        private UInt16 value;
+        private byte[] bytes;
+        public UInt16 Value
+        {
+            get
+            {
+                return this.value;
+            }
+            set
+            {
+                this.value = value;
+                this.bytes = BitConverter.GetBytes(value);
+            }
+        }
+
+        public byte[] Bytes
+        {
+            get
+            {
+                return this.bytes;
+            }
+            set
+            {
+                this.bytes = value;
+                this.value = BitConverter.ToUInt16(value, 0);
+            }
+        }
+
+        public HeaterVolumeSetting()
+        {
+            this.value = 0;
+            this.bytes = new byte[2];
+        }
+
+        public static bool TryParse(string String, out UInt16 Value)
+        {
+            if (UInt16.TryParse(String, out Value) && Value >= MinValue && Value <= MaxValue)
+            {
+                return true;
+            }
+            Value = 0;
+            return false;
+        }
+
+        /// <summary>
+        /// Unlike the text overload, this returns true for any two-byte array without checking the
+        /// range, so 65535 is accepted.
+        /// </summary>
+        public static bool TryParse(byte[] ByteArray, out UInt16 Value)
+        {
+            Value = 0;
+            if (ByteArray.Length == 2)
+            {
+                Value = BitConverter.ToUInt16(ByteArray, 0);
+                return true;
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// Returns 0 on failure as well as for input "0".
+        /// </summary>
+        public static UInt16 Parse(string String)
+        {
+            if (UInt16.TryParse(String, out UInt16 Value) && Value >= MinValue && Value <= MaxValue)
+            {
+                return Value;
+            }
+
+            return 0;
+        }
+    }
+}
