@@ -11,7 +11,7 @@ namespace FendeNex
         {
             settings = newSettings;
 
-            SettingIndex = (byte)SettingIndexEnum.SENSOR_ENABLE_1;
+            SettingIndex = (byte)SettingIndexes.SENSOR1_ENABLE;
 
             Worker.RunWorkerAsync();
         }
@@ -22,7 +22,7 @@ namespace FendeNex
                 case GetSettingRequestResults.RESPONSE_RECEIVED:
 
                     if (data.Length == 2 &&
-                        data[0] == (byte)SettingIndexEnum.SENSOR_ENABLE_1 &&
+                        data[0] == (byte)SettingIndexes.SENSOR1_ENABLE &&
                         SensorEnableSetting.TryParse(data.Skip(1).Take(1).ToArray(), out bool sensorEnableSettingValue))
                     {
                         settings.SensorEnable[0].Value = sensorEnableSettingValue;
