@@ -1,6 +1,7 @@
 using System;
 using System.IO.Ports;
 using System.ComponentModel;
+using System.Threading;
 using System.Timers;
 
 
@@ -38,9 +39,6 @@ namespace EvvoVik
             serialPort.Handshake = newHandshake;
             serialPort.ReadBufferSize = 2;
             serialPort.DtrEnable = true;
-            serialPort.ReceivedBytesThreshold = 1;
-
-            serialPort.DataReceived += DataReceived;
 
             // Configure Worker
             //-----------------
@@ -68,10 +66,26 @@ namespace EvvoVik
                 return;
             }
 
-            while (serialPort.IsOpen) ;
+            worker.ReportProgress(Events.SERIAL_EVENT_STARTED);
+
+            while (serialPort.IsOpen)
+            {
+                try
+                {
+                    DataReceived(null, null);
+                }
+                catch (Exception) when (!serialPort.IsOpen)
+                {
+                    // Close() came between the check and the read
+                }
+
+                Thread.Sleep(10);
+            }
+
+            worker.ReportProgress(Events.SERIAL_EVNET_STOPPED);
         }
         // ====================================================================================
-        // Serial port is readout when serial receive is triggered
+        // Serial port is readout on every poll of the worker
         // ====================================================================================
         private void DataReceived(object Sender, SerialDataReceivedEventArgs EventArgs)
         {
@@ -84,9 +98,14 @@ namespace EvvoVik
                 worker.ReportProgress(Events.SERIAL_EVENT_DATA_RECEIVED, ReceivedByteArray);
             }
         }
-        private void Send()
+        public void Send(byte[] data)
         {
+            serialPort.Write(data, 0, data.Length);
+        }
 
+        public void Close()
+        {
+            serialPort.Close();
         }
     }
 }
