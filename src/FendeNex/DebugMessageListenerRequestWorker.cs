@@ -27,7 +27,6 @@ namespace FendeNex
     /// <param name="e">Specifies a DoWorkEventArgs instance that holds the event data.</param>
     private void Tick(object sender, System.ComponentModel.DoWorkEventArgs e)
     {
-      // This loop never sleeps between polls.
       while (IsBusy)
       {
         //
@@ -51,6 +50,11 @@ namespace FendeNex
           }
 
           Protocol.ReleaseInstance(buffer);
+        }
+        else
+        {
+          // Pause only when nothing is ready: one message a pass must keep up with the frames.
+          System.Threading.Thread.Sleep(10);
         }
       }
     }
