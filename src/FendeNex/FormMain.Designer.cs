@@ -116,6 +116,7 @@ namespace FendeNex
             this.toolStripMenuItemPort.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripComboBoxPort, this.toolStripMenuItemConnect });
             this.toolStripMenuItemPort.Name = "toolStripMenuItemPort";
             this.toolStripMenuItemPort.Text = "Порт";
+            this.toolStripMenuItemPort.DropDownOpening += new System.EventHandler(this.ToolStripMenuItemPort_DropDownOpening);
             // 
             // toolStripComboBoxPort
             // 
@@ -125,6 +126,7 @@ namespace FendeNex
             // toolStripMenuItemConnect
             // 
             this.toolStripMenuItemConnect.Name = "toolStripMenuItemConnect";
+            this.toolStripMenuItemConnect.Click += new System.EventHandler(this.ToolStripMenuItemConnect_Click);
             // 
             // toolStripMenuItemSettings
             // 
