@@ -37,13 +37,13 @@ namespace FendeNex
 
                 case GetSettingRequestResults.REQUEST_REJECTED:
 
-                    Worker.ReportProgress(80001);  // REQUEST REJECTED
+                    Worker.ReportProgress(80301);  // REQUEST REJECTED
 
                     return true; // FINISH THIS REQUEST
 
                 case GetSettingRequestResults.REQUEST_TIMEDOUT:
 
-                    Worker.ReportProgress(80002);  // REQUEST TIMEDOUT
+                    Worker.ReportProgress(80302);  // REQUEST TIMEDOUT
 
                     return true; // FINISH THIS REQUEST
 
