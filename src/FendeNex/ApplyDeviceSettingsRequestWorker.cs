@@ -381,6 +381,10 @@ namespace FendeNex
         this.payload[bufferOffset++] = newDeviceSettings.MaximumTemperatureManualMode.Bytes[1];
       }
 
+      // When no setting changed, the three initial bytes would go out as heater power 0; the
+      // payload keeps only the records written.
+      Array.Resize<byte>(ref this.payload, bufferOffset);
+
       // The handler is attached before RunWorkerAsync because the background work starts at once
       // and would otherwise run with no DoWork handler.
       Worker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.Tick);
