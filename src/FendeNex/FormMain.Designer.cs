@@ -138,11 +138,13 @@ namespace FendeNex
             // 
             this.toolStripMenuItemRead.Name = "toolStripMenuItemRead";
             this.toolStripMenuItemRead.Text = "Прочитане";
+            this.toolStripMenuItemRead.Click += new System.EventHandler(this.ToolStripMenuItemRead_Click);
             // 
             // toolStripMenuItemApply
             // 
             this.toolStripMenuItemApply.Name = "toolStripMenuItemApply";
             this.toolStripMenuItemApply.Text = "Запис";
+            this.toolStripMenuItemApply.Click += new System.EventHandler(this.ToolStripMenuItemApply_Click);
             // 
             // toolStripMenuItemTheme
             // 
