@@ -132,20 +132,21 @@ namespace EvvoVik
                 }
             }
 
+            UInt16 augmented = result;
             for (int i = 0; i < 16; i++)
             {
-                int carry = result >> 15;
-                result <<= 1;
+                int carry = augmented >> 15;
+                augmented <<= 1;
                 if (carry == 1)
                 {
-                    result ^= polynomialConstant;
+                    augmented ^= polynomialConstant;
                 }
             }
 
             value = 0;
             for (int i = 0; i < 16; i++)
             {
-                if ((result & (1 << (15 - i))) != 0)
+                if ((augmented & (1 << (15 - i))) != 0)
                 {
                     value |= (UInt16)(1 << i);
                 }

@@ -49,5 +49,20 @@ namespace FendeNex.Tests
             wrongEnd[frame.Length - 1] = 0x70;
             Assert.False(Feed(wrongEnd).HasReadyMessage(out _));
         }
+
+        [Fact]
+        public void Crc16AccumulateKeepsTheRunningRemainder()
+        {
+            byte[] check = System.Text.Encoding.ASCII.GetBytes("123456789");
+            Crc16 crc = new Crc16();
+            ushort last = 0;
+            foreach (byte value in check)
+            {
+                last = crc.Accumulate(value);
+            }
+
+            Assert.Equal(0xBB3D, new Crc16(check, check.Length).Value);
+            Assert.Equal(0xBB3D, last);
+        }
     }
 }
