@@ -75,6 +75,13 @@ namespace FendeNex
                         if (State == States.WAIT_RESPONSE)  // IF THIS IS THE RESPONSE TO THE REQUEST
                         {
                             byte[] receivedData = Protocol.GetData(managerId);  // GET THE RESPONSE DATA IF PERSENT 
+
+                            if (receivedData != null && receivedData.Length == 2 && 10 == BitConverter.ToUInt16(receivedData, 0))
+                            {
+                                ResultCallback(EncryptableRequestResults.RESPONSE_RECEIVED);
+
+                                ChangeState(States.REQUEST_FINISHED, 0);  // CLOSE THE REQUEST OPERATION
+                            }
                         }
                     }
                     else if (codeOfOperation == CodesOfOperation.NACK)

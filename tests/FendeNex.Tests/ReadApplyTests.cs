@@ -149,5 +149,28 @@ namespace FendeNex.Tests
             Assert.True(setSettingsData.TryDequeue(out records));
             Assert.Empty(records);
         }
+
+        [Fact]
+        public void SetRequestReportsTheAcknowledgedRequest()
+        {
+            ProgressChangedEventArgs end = Run(callback => new ReportingSetRequestWorker(callback));
+
+            Assert.Equal((int)SetRequestWorker.EncryptableRequestResults.RESPONSE_RECEIVED, end.ProgressPercentage);
+        }
+
+        // Nothing in the tool derives from SetRequestWorker; this one reports its result as progress
+        private class ReportingSetRequestWorker : SetRequestWorker
+        {
+            public ReportingSetRequestWorker(ProgressChangedEventHandler callback) : base(1, callback)
+            {
+                RequestData = new byte[] { 0, 0x34, 0x08 };
+                Worker.RunWorkerAsync();
+            }
+
+            public override void ResultCallback(EncryptableRequestResults result)
+            {
+                Worker.ReportProgress((int)result);
+            }
+        }
     }
 }
