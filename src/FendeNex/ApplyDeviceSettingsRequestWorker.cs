@@ -475,7 +475,7 @@ namespace FendeNex
             //
             Worker.ReportProgress(100020 + 30, message);
 
-            ChangeState(ApplyDeviceSettingsRequestWorker.States.WAIT_RESPONSE, 30);
+            ChangeState(ApplyDeviceSettingsRequestWorker.States.WAIT_RESPONSE, (uint)this.retryAttempts);
             break;
 
           case ApplyDeviceSettingsRequestWorker.States.WAIT_RESPONSE:

@@ -11,6 +11,7 @@ namespace FendeNex
     public partial class FormMain : Form
     {
         private const int RETRY_ATTEMPTS = 3;
+        private const int APPLY_TIMEOUT_SECONDS = 30;
 
         private readonly FormParameters parameters = new FormParameters();
 
@@ -275,7 +276,7 @@ namespace FendeNex
             newSettings.MinimumTemperatureManualMode.Value = minimumTemperatureManualMode;
             newSettings.MaximumTemperatureManualMode.Value = maximumTemperatureManualMode;
 
-            StartRequest(new ApplyDeviceSettingsRequestWorker(RETRY_ATTEMPTS, RequestCallback, newSettings, deviceSettings));
+            StartRequest(new ApplyDeviceSettingsRequestWorker(APPLY_TIMEOUT_SECONDS, RequestCallback, newSettings, deviceSettings));
         }
 
         private bool Mark(TextBox field, bool parsed)

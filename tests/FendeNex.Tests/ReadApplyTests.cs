@@ -134,7 +134,7 @@ namespace FendeNex.Tests
             changed.SensorEnable[1].Value = true;
             changed.MaximumTemperatureManualMode.Value = 77.5;
 
-            ProgressChangedEventArgs end = Run(callback => new ApplyDeviceSettingsRequestWorker(1, callback, changed, current));
+            ProgressChangedEventArgs end = Run(callback => new ApplyDeviceSettingsRequestWorker(30, callback, changed, current));
 
             Assert.Equal(RequestEvents.REQUEST_EVENT_APPLY_DEVICE_SETTINGS_SUCCESS, end.ProgressPercentage);
             Assert.Same(changed, end.UserState);
@@ -143,7 +143,7 @@ namespace FendeNex.Tests
 
             // Nothing changed: no record is sent (not heater power 0), and a NACK rejects it
             setSettingsAnswer = CodesOfOperation.NACK;
-            end = Run(callback => new ApplyDeviceSettingsRequestWorker(1, callback, new DeviceSettings(), new DeviceSettings()));
+            end = Run(callback => new ApplyDeviceSettingsRequestWorker(30, callback, new DeviceSettings(), new DeviceSettings()));
 
             Assert.Equal(RequestEvents.REQUEST_EVENT_APPLY_DEVICE_SETTINGS_FAIL_REJECTED, end.ProgressPercentage);
             Assert.True(setSettingsData.TryDequeue(out records));
