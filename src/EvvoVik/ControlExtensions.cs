@@ -10,7 +10,7 @@ namespace EvvoVik
             foreach (Control c in control.Controls)
             {
                 yield return c;
-                foreach (Control child in c.Controls)
+                foreach (Control child in c.AllControls())
                     yield return child;
             }
         }
