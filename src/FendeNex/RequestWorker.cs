@@ -182,6 +182,7 @@ namespace FendeNex
                 aes.CreateEncryptor().TransformBlock(body, i, 16, body, i);
             }
 
+            aes.Dispose();
 
             return Protocol.CreateMessage(codeOfOperation, body);
         }
