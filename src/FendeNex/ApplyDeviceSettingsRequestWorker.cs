@@ -425,7 +425,7 @@ namespace FendeNex
                   //
                   // Report ACK status change.
                   //
-                  Worker.ReportProgress(1000, this.newSettings);
+                  Worker.ReportProgress(RequestEvents.REQUEST_EVENT_APPLY_DEVICE_SETTINGS_SUCCESS, this.newSettings);
 
                   ChangeState(ApplyDeviceSettingsRequestWorker.States.REQUEST_FINISHED, 0);
                 }
@@ -444,7 +444,7 @@ namespace FendeNex
                   //
                   // Report NA status change.
                   //
-                  Worker.ReportProgress(1001);
+                  Worker.ReportProgress(RequestEvents.REQUEST_EVENT_APPLY_DEVICE_SETTINGS_FAIL_REJECTED);
 
                   ChangeState(ApplyDeviceSettingsRequestWorker.States.REQUEST_FINISHED, 0);
                 }
@@ -473,7 +473,7 @@ namespace FendeNex
             //
             // Report REQUEST progress.
             //
-            Worker.ReportProgress(100020 + 30, message);
+            Worker.ReportProgress(RequestEvents.REQUEST_EVENT_UTILITY_SEND_OVER_SERIAL, message);
 
             ChangeState(ApplyDeviceSettingsRequestWorker.States.WAIT_RESPONSE, (uint)this.retryAttempts);
             break;
@@ -486,7 +486,7 @@ namespace FendeNex
               //
               // Report TIMEOUT status change.
               //
-              Worker.ReportProgress(1002);
+              Worker.ReportProgress(RequestEvents.REQUEST_EVENT_APPLY_DEVICE_SETTINGS_FAIL_TIMED_OUT);
               
               ChangeState(ApplyDeviceSettingsRequestWorker.States.REQUEST_FINISHED, 0);
             }

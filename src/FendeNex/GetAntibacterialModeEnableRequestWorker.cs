@@ -55,7 +55,7 @@ namespace FendeNex
 
             // The progress codes are 813xx, where 00 means read, 01 means rejected and 02 means
             // timed out.
-            Worker.ReportProgress(81300, this.settings);
+            Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_ANTIBACTERIAL_MODE_ENABLE_SETTING_SUCCESS, this.settings);
 
             return true;
           }
@@ -64,11 +64,11 @@ namespace FendeNex
           return false;
 
         case GetSettingRequestWorker.GetSettingRequestResults.REQUEST_REJECTED:
-          Worker.ReportProgress(81301);
+          Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_ANTIBACTERIAL_MODE_ENABLE_SETTING_FAIL_REJECTED);
           return true;
 
         case GetSettingRequestWorker.GetSettingRequestResults.REQUEST_TIMEDOUT:
-          Worker.ReportProgress(81302);
+          Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_ANTIBACTERIAL_MODE_ENABLE_SETTING_FAIL_TIMED_OUT);
           return true;
       }
 

@@ -57,7 +57,7 @@ namespace FendeNex
 
             // The progress codes are 816xx, where 00 means read, 01 means rejected and 02 means
             // timed out.
-            Worker.ReportProgress(81600, this.settings);
+            Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_ANTIBACTERIAL_MODE_HOLD_TIME_SETTING_SUCCESS, this.settings);
 
             return true;
           }
@@ -66,11 +66,11 @@ namespace FendeNex
           return false;
 
         case GetSettingRequestWorker.GetSettingRequestResults.REQUEST_REJECTED:
-          Worker.ReportProgress(81601);
+          Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_ANTIBACTERIAL_MODE_HOLD_TIME_SETTING_FAIL_REJECTED);
           return true;
 
         case GetSettingRequestWorker.GetSettingRequestResults.REQUEST_TIMEDOUT:
-          Worker.ReportProgress(81602);
+          Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_ANTIBACTERIAL_MODE_HOLD_TIME_SETTING_FAIL_TIMED_OUT);
           return true;
       }
 

@@ -56,7 +56,7 @@ namespace FendeNex
 
             // The progress codes are 815xx, where 00 means read, 01 means rejected and 02 means
             // timed out.
-            Worker.ReportProgress(81500, this.settings);
+            Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_ANTIBACTERIAL_MODE_PERIOD_SETTING_SUCCESS, this.settings);
 
             return true;
           }
@@ -65,11 +65,11 @@ namespace FendeNex
           return false;
 
         case GetSettingRequestWorker.GetSettingRequestResults.REQUEST_REJECTED:
-          Worker.ReportProgress(81501);
+          Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_ANTIBACTERIAL_MODE_PERIOD_SETTING_FAIL_REJECTED);
           return true;
 
         case GetSettingRequestWorker.GetSettingRequestResults.REQUEST_TIMEDOUT:
-          Worker.ReportProgress(81502);
+          Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_ANTIBACTERIAL_MODE_PERIOD_SETTING_FAIL_TIMED_OUT);
           return true;
       }
 

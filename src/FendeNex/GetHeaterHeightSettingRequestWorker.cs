@@ -55,7 +55,7 @@ namespace FendeNex
 
             // The progress codes are 802xx, where 00 means read, 01 means rejected and 02 means
             // timed out.
-            Worker.ReportProgress(80200, this.settings);
+            Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_HEATER_HEIGHT_SETTING_SUCCESS, this.settings);
 
             return true;
           }
@@ -64,11 +64,11 @@ namespace FendeNex
           return false;
 
         case GetSettingRequestWorker.GetSettingRequestResults.REQUEST_REJECTED:
-          Worker.ReportProgress(80201);
+          Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_HEATER_HEIGHT_SETTING_FAIL_REJECTED);
           return true;
 
         case GetSettingRequestWorker.GetSettingRequestResults.REQUEST_TIMEDOUT:
-          Worker.ReportProgress(80202);
+          Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_HEATER_HEIGHT_SETTING_FAIL_TIMED_OUT);
           return true;
       }
 

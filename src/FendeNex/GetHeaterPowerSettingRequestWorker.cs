@@ -28,7 +28,7 @@ namespace FendeNex
                     {
                         settings.HeaterPower.Value = heaterPowerSettingValue;
 
-                        Worker.ReportProgress(80000, settings);  // REQUEST HEATER_VOLUME_SETTING_REQUEST_WORKER SETTING
+                        Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_HEATER_POWER_SETTING_SUCCESS, settings);  // REQUEST HEATER_VOLUME_SETTING_REQUEST_WORKER SETTING
 
                         return true;
                     }
@@ -37,13 +37,13 @@ namespace FendeNex
 
                 case GetSettingRequestResults.REQUEST_REJECTED:
 
-                    Worker.ReportProgress(80001);  // REQUEST REJECTED
+                    Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_HEATER_POWER_SETTING_FAIL_REJECTED);  // REQUEST REJECTED
 
                     return true; // FINISH THIS REQUEST
 
                 case GetSettingRequestResults.REQUEST_TIMEDOUT:
 
-                    Worker.ReportProgress(80002);  // REQUEST TIMEDOUT
+                    Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_HEATER_POWER_SETTING_FAIL_TIMED_OUT);  // REQUEST TIMEDOUT
 
                     return true; // FINISH THIS REQUEST
 

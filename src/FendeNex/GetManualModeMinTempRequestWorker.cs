@@ -55,7 +55,7 @@ namespace FendeNex
 
             // The progress codes are 817xx, where 00 means read, 01 means rejected and 02 means
             // timed out.
-            Worker.ReportProgress(81700, this.settings);
+            Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_MANUAL_MODE_MIN_TEMPERATURE_SETTING_SUCCESS, this.settings);
 
             return true;
           }
@@ -64,11 +64,11 @@ namespace FendeNex
           return false;
 
         case GetSettingRequestWorker.GetSettingRequestResults.REQUEST_REJECTED:
-          Worker.ReportProgress(81701);
+          Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_MANUAL_MODE_MIN_TEMPERATURE_SETTING_FAIL_REJECTED);
           return true;
 
         case GetSettingRequestWorker.GetSettingRequestResults.REQUEST_TIMEDOUT:
-          Worker.ReportProgress(81702);
+          Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_MANUAL_MODE_MIN_TEMPERATURE_SETTING_FAIL_TIMED_OUT);
           return true;
       }
 

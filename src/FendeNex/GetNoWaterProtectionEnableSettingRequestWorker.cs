@@ -28,7 +28,7 @@ namespace FendeNex
                     {
                         settings.NoWaterProtectionEnable.Value = sensorTemperatureDifferentialValue;
 
-                        Worker.ReportProgress(81200, settings);  // REQUEST ANTIBACTERIAL_MODE_ENABLE_REQUEST_WORKER SETTING
+                        Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_NO_WATER_PROTECTION_ENABLE_SETTING_SUCCESS, settings);  // REQUEST ANTIBACTERIAL_MODE_ENABLE_REQUEST_WORKER SETTING
 
                         return true;
                     }
@@ -37,13 +37,13 @@ namespace FendeNex
 
                 case GetSettingRequestResults.REQUEST_REJECTED:
 
-                    Worker.ReportProgress(81201);  // REQUEST REJECTED
+                    Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_NO_WATER_PROTECTION_ENABLE_SETTING_FAIL_REJECTED);  // REQUEST REJECTED
 
                     return true; // FINISH THIS REQUEST
 
                 case GetSettingRequestResults.REQUEST_TIMEDOUT:
 
-                    Worker.ReportProgress(81202);  // REQUEST TIMEDOUT
+                    Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_NO_WATER_PROTECTION_ENABLE_SETTING_FAIL_TIMED_OUT);  // REQUEST TIMEDOUT
 
                     return true; // FINISH THIS REQUEST
 

@@ -27,7 +27,7 @@ namespace FendeNex
                     {
                         settings.SensorEnable[0].Value = sensorEnableSettingValue;
 
-                        Worker.ReportProgress(80400, settings);  // REQUEST SENSOR_2_ENABLE SETTING
+                        Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_SENSOR1_ENABLE_SETTING_SUCCESS, settings);  // REQUEST SENSOR_2_ENABLE SETTING
 
                         return true;
                     }
@@ -36,13 +36,13 @@ namespace FendeNex
 
                 case GetSettingRequestResults.REQUEST_REJECTED:
 
-                    Worker.ReportProgress(80401);  // REQUEST REJECTED
+                    Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_SENSOR1_ENABLE_SETTING_FAIL_REJECTED);  // REQUEST REJECTED
 
                     return true; // FINISH THIS REQUEST
 
                 case GetSettingRequestResults.REQUEST_TIMEDOUT:
 
-                    Worker.ReportProgress(80402);  // REQUEST TIMEDOUT
+                    Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_SENSOR1_ENABLE_SETTING_FAIL_TIMED_OUT);  // REQUEST TIMEDOUT
 
                     return true; // FINISH THIS REQUEST
 

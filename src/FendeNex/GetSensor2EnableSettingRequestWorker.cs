@@ -28,7 +28,7 @@ namespace FendeNex
                     {
                         settings.SensorEnable[1].Value = sensorEnableSettingValue;
 
-                        Worker.ReportProgress(80500, settings);  // REQUEST SENSOR_3_ENABLE SETTING
+                        Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_SENSOR2_ENABLE_SETTING_SUCCESS, settings);  // REQUEST SENSOR_3_ENABLE SETTING
 
                         return true;
                     }
@@ -37,13 +37,13 @@ namespace FendeNex
 
                 case GetSettingRequestResults.REQUEST_REJECTED:
 
-                    Worker.ReportProgress(80501);  // REQUEST REJECTED
+                    Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_SENSOR2_ENABLE_SETTING_FAIL_REJECTED);  // REQUEST REJECTED
 
                     return true; // FINISH THIS REQUEST
 
                 case GetSettingRequestResults.REQUEST_TIMEDOUT:
 
-                    Worker.ReportProgress(80502);  // REQUEST TIMEDOUT
+                    Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_SENSOR2_ENABLE_SETTING_FAIL_TIMED_OUT);  // REQUEST TIMEDOUT
 
                     return true; // FINISH THIS REQUEST
 

@@ -54,7 +54,7 @@ namespace FendeNex
 
             // The progress codes are 806xx, where 00 means read, 01 means rejected and 02 means
             // timed out.
-            Worker.ReportProgress(80600, this.settings);
+            Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_SENSOR3_ENABLE_SETTING_SUCCESS, this.settings);
 
             return true;
           }
@@ -63,11 +63,11 @@ namespace FendeNex
           return false;
 
         case GetSettingRequestWorker.GetSettingRequestResults.REQUEST_REJECTED:
-          Worker.ReportProgress(80601);
+          Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_SENSOR3_ENABLE_SETTING_FAIL_REJECTED);
           return true;
 
         case GetSettingRequestWorker.GetSettingRequestResults.REQUEST_TIMEDOUT:
-          Worker.ReportProgress(80602);
+          Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_SENSOR3_ENABLE_SETTING_FAIL_TIMED_OUT);
           return true;
       }
 

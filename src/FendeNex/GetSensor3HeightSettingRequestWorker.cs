@@ -28,7 +28,7 @@ namespace FendeNex
                     {
                         settings.SensorHeight[2].Value = sensorHeightSettingValue;
 
-                        Worker.ReportProgress(80900, settings);  // REQUEST GET_FREEZE_PROTECTION_ENABLE_REQUEST_WORKER SETTING
+                        Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_SENSOR3_HEIGHT_SETTING_SUCCESS, settings);  // REQUEST GET_FREEZE_PROTECTION_ENABLE_REQUEST_WORKER SETTING
 
                         return true;
                     }
@@ -37,13 +37,13 @@ namespace FendeNex
 
                 case GetSettingRequestResults.REQUEST_REJECTED:
 
-                    Worker.ReportProgress(80901);  // REQUEST REJECTED
+                    Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_SENSOR3_HEIGHT_SETTING_FAIL_REJECTED);  // REQUEST REJECTED
 
                     return true; // FINISH THIS REQUEST
 
                 case GetSettingRequestResults.REQUEST_TIMEDOUT:
 
-                    Worker.ReportProgress(80902);  // REQUEST TIMEDOUT
+                    Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_SENSOR3_HEIGHT_SETTING_FAIL_TIMED_OUT);  // REQUEST TIMEDOUT
 
                     return true; // FINISH THIS REQUEST
 

@@ -93,7 +93,7 @@ namespace FendeNex
 
                         byte[] request = Protocol.CreateMessage(CodesOfOperation.GET_SETTING, new byte[] { settingIndex });  // CREATE A REQUEST MESSAGE
 
-                        Worker.ReportProgress(100050, request);  // SEND THE MESSAGE
+                        Worker.ReportProgress(RequestEvents.REQUEST_EVENT_UTILITY_SEND_OVER_SERIAL, request);  // SEND THE MESSAGE
 
                         ChangeState(States.WAIT_RESPONSE, 10);
 

@@ -28,7 +28,7 @@ namespace FendeNex
                     {
                         settings.TemperatureHysteresis.Value = temperatureHysteresisValue;
 
-                        Worker.ReportProgress(80300, settings);  // REQUEST SENSOR_ENABLE_REQUEST_WORKER SETTING
+                        Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_TEMPERATURE_HYSTERESIS_SETTING_SUCCESS, settings);  // REQUEST SENSOR_ENABLE_REQUEST_WORKER SETTING
 
                         return true;
                     }
@@ -37,13 +37,13 @@ namespace FendeNex
 
                 case GetSettingRequestResults.REQUEST_REJECTED:
 
-                    Worker.ReportProgress(80301);  // REQUEST REJECTED
+                    Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_TEMPERATURE_HYSTERESIS_SETTING_FAIL_REJECTED);  // REQUEST REJECTED
 
                     return true; // FINISH THIS REQUEST
 
                 case GetSettingRequestResults.REQUEST_TIMEDOUT:
 
-                    Worker.ReportProgress(80302);  // REQUEST TIMEDOUT
+                    Worker.ReportProgress(RequestEvents.REQUEST_EVENT_GET_TEMPERATURE_HYSTERESIS_SETTING_FAIL_TIMED_OUT);  // REQUEST TIMEDOUT
 
                     return true; // FINISH THIS REQUEST
 

@@ -58,35 +58,35 @@ namespace FendeNex
         {
             switch (e.ProgressPercentage)
             {
-                case 100050:
+                case RequestEvents.REQUEST_EVENT_UTILITY_SEND_OVER_SERIAL:
 
-                    Worker.ReportProgress(100050, e.UserState);  // SEND REQUEST MESSAGE
+                    Worker.ReportProgress(RequestEvents.REQUEST_EVENT_UTILITY_SEND_OVER_SERIAL, e.UserState);  // SEND REQUEST MESSAGE
 
 					break;
 
 
-                case 80000: activeRequestWorkers = new GetHeaterVolumeSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case 80100: activeRequestWorkers = new GetHeaterHeightSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case 80200: activeRequestWorkers = new GetTemperatureHyteresisSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case 80300: activeRequestWorkers = new GetSensor1EnableSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case 80400: activeRequestWorkers = new GetSensor2EnableSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case 80500: activeRequestWorkers = new GetSensor3EnableSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case 80600: activeRequestWorkers = new GetSensor1HeightSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case 80700: activeRequestWorkers = new GetSensor2HeightSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case 80800: activeRequestWorkers = new GetSensor3HeightSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case 80900: activeRequestWorkers = new GetFreezeProtectionEnableRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case 81000: activeRequestWorkers = new GetFreezeProtectionTemperatureSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case 81100: activeRequestWorkers = new GetNoWaterProtectionEnableSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case 81200: activeRequestWorkers = new GetAntibacterialModeEnableRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case 81300: activeRequestWorkers = new GetAntibacterialModeTemperatureRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case 81400: activeRequestWorkers = new GetAntibacterialModePeriodRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case 81500: activeRequestWorkers = new GetAntibacterialModeHoldTimeRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case 81600: activeRequestWorkers = new GetManualModeMinTempRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case 81700: activeRequestWorkers = new GetManualModeMaxTempRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_HEATER_POWER_SETTING_SUCCESS: activeRequestWorkers = new GetHeaterVolumeSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_HEATER_VOLUME_SETTING_SUCCESS: activeRequestWorkers = new GetHeaterHeightSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_HEATER_HEIGHT_SETTING_SUCCESS: activeRequestWorkers = new GetTemperatureHyteresisSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_TEMPERATURE_HYSTERESIS_SETTING_SUCCESS: activeRequestWorkers = new GetSensor1EnableSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_SENSOR1_ENABLE_SETTING_SUCCESS: activeRequestWorkers = new GetSensor2EnableSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_SENSOR2_ENABLE_SETTING_SUCCESS: activeRequestWorkers = new GetSensor3EnableSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_SENSOR3_ENABLE_SETTING_SUCCESS: activeRequestWorkers = new GetSensor1HeightSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_SENSOR1_HEIGHT_SETTING_SUCCESS: activeRequestWorkers = new GetSensor2HeightSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_SENSOR2_HEIGHT_SETTING_SUCCESS: activeRequestWorkers = new GetSensor3HeightSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_SENSOR3_HEIGHT_SETTING_SUCCESS: activeRequestWorkers = new GetFreezeProtectionEnableRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_FREEZE_PROTECTION_ENABLE_SETTING_SUCCESS: activeRequestWorkers = new GetFreezeProtectionTemperatureSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_FREEZE_PROTECTION_TEMPERATURE_SETTING_SUCCESS: activeRequestWorkers = new GetNoWaterProtectionEnableSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_NO_WATER_PROTECTION_ENABLE_SETTING_SUCCESS: activeRequestWorkers = new GetAntibacterialModeEnableRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_ANTIBACTERIAL_MODE_ENABLE_SETTING_SUCCESS: activeRequestWorkers = new GetAntibacterialModeTemperatureRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_ANTIBACTERIAL_MODE_TEMPERATURE_SETTING_SUCCESS: activeRequestWorkers = new GetAntibacterialModePeriodRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_ANTIBACTERIAL_MODE_PERIOD_SETTING_SUCCESS: activeRequestWorkers = new GetAntibacterialModeHoldTimeRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_ANTIBACTERIAL_MODE_HOLD_TIME_SETTING_SUCCESS: activeRequestWorkers = new GetManualModeMinTempRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_MANUAL_MODE_MIN_TEMPERATURE_SETTING_SUCCESS: activeRequestWorkers = new GetManualModeMaxTempRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
 
-                case 81800:
+                case RequestEvents.REQUEST_EVENT_GET_MANUAL_MODE_MAX_TEMPERATURE_SETTING_SUCCESS:
 
-                    Worker.ReportProgress(100100, e.UserState);  // SAVE RECEIVED SETTINGS
+                    Worker.ReportProgress(RequestEvents.REQUEST_EVENT_READ_DEVICE_SETTINGS_SUCCESS, e.UserState);  // SAVE RECEIVED SETTINGS
 
                     Dispose();
 

@@ -116,7 +116,7 @@ namespace FendeNex
 
                         byte[] encryptedMessage = Protocol.CreateMessage(CodesOfOperation.SET_SETTINGS, requestData);
 
-                        Worker.ReportProgress(100050, encryptedMessage);  // SEND THE MESSAGE
+                        Worker.ReportProgress(RequestEvents.REQUEST_EVENT_UTILITY_SEND_OVER_SERIAL, encryptedMessage);  // SEND THE MESSAGE
 
                         ChangeState(States.WAIT_RESPONSE, 30); // CHANGE THE SEND_REQUEST STATE TIMEOUT VALUE 
 
