@@ -80,7 +80,7 @@ namespace FendeNex
       //
       if (this.currentSettings.HeaterPower.Value != newDeviceSettings.HeaterPower.Value)
       {
-        this.payload[bufferOffset++] = 0;
+        this.payload[bufferOffset++] = SettingIndexes.HEATER_POWER;
         this.payload[bufferOffset++] = newDeviceSettings.HeaterPower.Bytes[0];
         this.payload[bufferOffset++] = newDeviceSettings.HeaterPower.Bytes[1];
       }
@@ -97,7 +97,7 @@ namespace FendeNex
           Array.Resize<byte>(ref this.payload, this.payload.Length + 3);
         }
 
-        this.payload[bufferOffset++] = 1;
+        this.payload[bufferOffset++] = SettingIndexes.HEATER_VOLUME;
         this.payload[bufferOffset++] = newDeviceSettings.HeaterVolume.Bytes[0];
         this.payload[bufferOffset++] = newDeviceSettings.HeaterVolume.Bytes[1];
       }
@@ -112,7 +112,7 @@ namespace FendeNex
           Array.Resize<byte>(ref this.payload, this.payload.Length + 3);
         }
 
-        this.payload[bufferOffset++] = 2;
+        this.payload[bufferOffset++] = SettingIndexes.HEATER_HEIGHT;
         this.payload[bufferOffset++] = newDeviceSettings.HeaterHeight.Bytes[0];
         this.payload[bufferOffset++] = newDeviceSettings.HeaterHeight.Bytes[1];
       }
@@ -127,7 +127,7 @@ namespace FendeNex
           Array.Resize<byte>(ref this.payload, this.payload.Length + 3);
         }
 
-        this.payload[bufferOffset++] = 3;
+        this.payload[bufferOffset++] = SettingIndexes.TEMPERATURE_HYSTERESIS;
         this.payload[bufferOffset++] = newDeviceSettings.TemperatureHysteresis.Bytes[0];
         this.payload[bufferOffset++] = newDeviceSettings.TemperatureHysteresis.Bytes[1];
       }
@@ -148,7 +148,7 @@ namespace FendeNex
           Array.Resize<byte>(ref this.payload, 2);
         }
 
-        this.payload[bufferOffset++] = 4;
+        this.payload[bufferOffset++] = SettingIndexes.SENSOR1_ENABLE;
         this.payload[bufferOffset++] = newDeviceSettings.SensorEnable[0].Bytes[0];
       }
       
@@ -166,7 +166,7 @@ namespace FendeNex
           Array.Resize<byte>(ref this.payload, 2);
         }
 
-        this.payload[bufferOffset++] = 5;
+        this.payload[bufferOffset++] = SettingIndexes.SENSOR2_ENABLE;
         this.payload[bufferOffset++] = newDeviceSettings.SensorEnable[1].Bytes[0];
       }
       
@@ -184,7 +184,7 @@ namespace FendeNex
           Array.Resize<byte>(ref this.payload, 2);
         }
 
-        this.payload[bufferOffset++] = 6;
+        this.payload[bufferOffset++] = SettingIndexes.SENSOR3_ENABLE;
         this.payload[bufferOffset++] = newDeviceSettings.SensorEnable[2].Bytes[0];
       }
       
@@ -198,7 +198,7 @@ namespace FendeNex
           Array.Resize<byte>(ref this.payload, this.payload.Length + 3);
         }
 
-        this.payload[bufferOffset++] = 7;
+        this.payload[bufferOffset++] = SettingIndexes.SENSOR1_HEIGHT;
         this.payload[bufferOffset++] = newDeviceSettings.SensorHeight[0].Bytes[0];
         this.payload[bufferOffset++] = newDeviceSettings.SensorHeight[0].Bytes[1];
       }
@@ -213,7 +213,7 @@ namespace FendeNex
           Array.Resize<byte>(ref this.payload, this.payload.Length + 3);
         }
 
-        this.payload[bufferOffset++] = 8;
+        this.payload[bufferOffset++] = SettingIndexes.SENSOR2_HEIGHT;
         this.payload[bufferOffset++] = newDeviceSettings.SensorHeight[1].Bytes[0];
         this.payload[bufferOffset++] = newDeviceSettings.SensorHeight[1].Bytes[1];
       }
@@ -228,7 +228,7 @@ namespace FendeNex
           Array.Resize<byte>(ref this.payload, this.payload.Length + 3);
         }
 
-        this.payload[bufferOffset++] = 9;
+        this.payload[bufferOffset++] = SettingIndexes.SENSOR3_HEIGHT;
         this.payload[bufferOffset++] = newDeviceSettings.SensorHeight[2].Bytes[0];
         this.payload[bufferOffset++] = newDeviceSettings.SensorHeight[2].Bytes[1];
       }
@@ -249,7 +249,7 @@ namespace FendeNex
           Array.Resize<byte>(ref this.payload, 2);
         }
 
-        this.payload[bufferOffset++] = 10;
+        this.payload[bufferOffset++] = SettingIndexes.FREEZE_PROTECTION_ENABLE;
         this.payload[bufferOffset++] = newDeviceSettings.FreezeProtectionEnable.Bytes[0];
       }
       
@@ -263,7 +263,7 @@ namespace FendeNex
           Array.Resize<byte>(ref this.payload, this.payload.Length + 3);
         }
 
-        this.payload[bufferOffset++] = 11;
+        this.payload[bufferOffset++] = SettingIndexes.FREEZE_PROTECTION_TEMPERATURE;
         this.payload[bufferOffset++] = newDeviceSettings.FreezeProtectionTemperature.Bytes[0];
         this.payload[bufferOffset++] = newDeviceSettings.FreezeProtectionTemperature.Bytes[1];
       }
@@ -284,7 +284,7 @@ namespace FendeNex
           Array.Resize<byte>(ref this.payload, 2);
         }
 
-        this.payload[bufferOffset++] = 12;
+        this.payload[bufferOffset++] = SettingIndexes.NO_WATER_PROTECTION_ENABLE;
         this.payload[bufferOffset++] = newDeviceSettings.NoWaterProtectionEnable.Bytes[0];
       }
       
@@ -302,7 +302,7 @@ namespace FendeNex
           Array.Resize<byte>(ref this.payload, 2);
         }
 
-        this.payload[bufferOffset++] = 13;
+        this.payload[bufferOffset++] = SettingIndexes.ANTIBACTERIAL_ENABLE;
         this.payload[bufferOffset++] = newDeviceSettings.AntibacterialModeEnable.Bytes[0];
       }
       
@@ -316,7 +316,7 @@ namespace FendeNex
           Array.Resize<byte>(ref this.payload, this.payload.Length + 3);
         }
 
-        this.payload[bufferOffset++] = 14;
+        this.payload[bufferOffset++] = SettingIndexes.ANTIBACTERIAL_TEMPERATURE;
         this.payload[bufferOffset++] = newDeviceSettings.AntibacterialModeTemperature.Bytes[0];
         this.payload[bufferOffset++] = newDeviceSettings.AntibacterialModeTemperature.Bytes[1];
       }
@@ -331,7 +331,7 @@ namespace FendeNex
           Array.Resize<byte>(ref this.payload, this.payload.Length + 3);
         }
 
-        this.payload[bufferOffset++] = 15;
+        this.payload[bufferOffset++] = SettingIndexes.ANTIBACTERIAL_PERIOD;
         this.payload[bufferOffset++] = newDeviceSettings.AntibacterialModePeriod.Bytes[0];
         this.payload[bufferOffset++] = newDeviceSettings.AntibacterialModePeriod.Bytes[1];
       }
@@ -346,7 +346,7 @@ namespace FendeNex
           Array.Resize<byte>(ref this.payload, this.payload.Length + 3);
         }
 
-        this.payload[bufferOffset++] = 16;
+        this.payload[bufferOffset++] = SettingIndexes.ANTIBACTERIAL_HOLD_TIME;
         this.payload[bufferOffset++] = newDeviceSettings.AntibacterialModeHoldTime.Bytes[0];
         this.payload[bufferOffset++] = newDeviceSettings.AntibacterialModeHoldTime.Bytes[1];
       }
@@ -361,7 +361,7 @@ namespace FendeNex
           Array.Resize<byte>(ref this.payload, this.payload.Length + 3);
         }
 
-        this.payload[bufferOffset++] = 17;
+        this.payload[bufferOffset++] = SettingIndexes.MANUAL_MINIMUM_TEMPERATURE;
         this.payload[bufferOffset++] = newDeviceSettings.MinimumTemperatureManualMode.Bytes[0];
         this.payload[bufferOffset++] = newDeviceSettings.MinimumTemperatureManualMode.Bytes[1];
       }
@@ -376,7 +376,7 @@ namespace FendeNex
           Array.Resize<byte>(ref this.payload, this.payload.Length + 3);
         }
 
-        this.payload[bufferOffset++] = 18;
+        this.payload[bufferOffset++] = SettingIndexes.MANUAL_MAXIMUM_TEMPERATURE;
         this.payload[bufferOffset++] = newDeviceSettings.MaximumTemperatureManualMode.Bytes[0];
         this.payload[bufferOffset++] = newDeviceSettings.MaximumTemperatureManualMode.Bytes[1];
       }
@@ -415,12 +415,12 @@ namespace FendeNex
             // A message counts as an acknowledgement only while the worker is waiting, and only if
             // its two data bytes decode to 0x0A, the operation code used when the request was
             // sent. An ack for some other operation is ignored, and the wait continues.
-            case 0x01: // ack
+            case CodesOfOperation.ACK:
               if (this.State == ApplyDeviceSettingsRequestWorker.States.WAIT_RESPONSE)
               {
                 byte[] data = Protocol.GetData(buffer);
 
-                if (data != null && data.Length == 2 && 0x0A == BitConverter.ToUInt16(data, 0))
+                if (data != null && data.Length == 2 && CodesOfOperation.SET_SETTINGS == BitConverter.ToUInt16(data, 0))
                 {
                   //
                   // Report ACK status change.
@@ -434,12 +434,12 @@ namespace FendeNex
 
             // A rejection is matched the same way, against operation 0x0A, and is reported as 1001
             // with no settings attached.
-            case 0x02: // na
+            case CodesOfOperation.NACK:
               if (this.State == ApplyDeviceSettingsRequestWorker.States.WAIT_RESPONSE)
               {
                 byte[] data = Protocol.GetData(buffer);
 
-                if (data != null && data.Length == 2 && 0x0A == BitConverter.ToUInt16(data, 0))
+                if (data != null && data.Length == 2 && CodesOfOperation.SET_SETTINGS == BitConverter.ToUInt16(data, 0))
                 {
                   //
                   // Report NA status change.
@@ -468,7 +468,7 @@ namespace FendeNex
           case ApplyDeviceSettingsRequestWorker.States.SEND_REQUEST:
             // The message is built on each entry into SEND_REQUEST, so a retry through
             // ResetRequest resends the same payload.
-            byte[] message = Protocol.CreateMessage(0x0A, this.payload);
+            byte[] message = Protocol.CreateMessage(CodesOfOperation.SET_SETTINGS, this.payload);
             
             //
             // Report REQUEST progress.

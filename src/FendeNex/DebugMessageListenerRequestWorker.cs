@@ -41,7 +41,7 @@ namespace FendeNex
           {
             // Only code 0xFFFE is logged. Its data goes out as a timestamped hyphen-separated hex
             // string under progress code 100052, and all other messages are consumed and dropped.
-            case 0xFFFE: // <debug data>
+            case CodesOfOperation.DEBUG_MESSAGE:
               Worker.ReportProgress(RequestEvents.REQUEST_EVENT_UTILITY_ADD_TO_CONSOLE, "[" + DateTime.Now.ToString() + "]: " + BitConverter.ToString(Protocol.GetData(buffer)));
               break;
               

@@ -26,7 +26,7 @@ namespace FendeNex
       this.settings = newSettings;
 
       // Id 13 matches the antibacterial enable record in the apply payload.
-      base.SettingIndex = 13; // 0x0D
+      base.SettingIndex = SettingIndexes.ANTIBACTERIAL_ENABLE;
 
       Worker.RunWorkerAsync();
     }
@@ -48,7 +48,7 @@ namespace FendeNex
           // An enable reply is two bytes, the echoed id 0x0D and one value byte, so only one byte
           // goes to TryParse.
           if (data.Length == 2 &&
-              data[0] == 0x0D &&
+              data[0] == SettingIndexes.ANTIBACTERIAL_ENABLE &&
               AntibacterialModeEnableSetting.TryParse(data.Skip(1).Take(1).ToArray(), out value))
           {
             this.settings.AntibacterialModeEnable.Value = value;

@@ -28,7 +28,7 @@ namespace FendeNex
 
       // The index is set before the worker starts so the request carries id 16. This is the same
       // id the apply worker uses for hold time.
-      base.SettingIndex = 16; // 0x10
+      base.SettingIndex = SettingIndexes.ANTIBACTERIAL_HOLD_TIME;
 
       Worker.RunWorkerAsync();
     }
@@ -50,7 +50,7 @@ namespace FendeNex
           // A valid reply is exactly three bytes: the echoed id 0x10 followed by two value bytes.
           // Any other reply returns false without touching settings.
           if (data.Length == 3 &&
-              data[0] == 0x10 &&
+              data[0] == SettingIndexes.ANTIBACTERIAL_HOLD_TIME &&
               AntibacterialModeHoldTimeSetting.TryParse(data.Skip(1).Take(2).ToArray(), out value))
           {
             this.settings.AntibacterialModeHoldTime.Value = value;

@@ -27,7 +27,7 @@ namespace FendeNex
       this.settings = newSettings;
 
       // Period uses id 15, matching the record id in the apply payload.
-      base.SettingIndex = 15; // 0x0F
+      base.SettingIndex = SettingIndexes.ANTIBACTERIAL_PERIOD;
 
       Worker.RunWorkerAsync();
     }
@@ -49,7 +49,7 @@ namespace FendeNex
           // The reply must be three bytes, echo id 0x0F and carry two value bytes, or it is
           // rejected with false.
           if (data.Length == 3 &&
-              data[0] == 0x0F &&
+              data[0] == SettingIndexes.ANTIBACTERIAL_PERIOD &&
               AntibacterialModePeriodSetting.TryParse(data.Skip(1).Take(2).ToArray(), out value))
           {
             this.settings.AntibacterialModePeriod.Value = value;

@@ -26,7 +26,7 @@ namespace FendeNex
       this.settings = newSettings;
 
       // Id 14 matches the antibacterial temperature record in the apply payload.
-      base.SettingIndex = 14; // 0x0E
+      base.SettingIndex = SettingIndexes.ANTIBACTERIAL_TEMPERATURE;
 
       Worker.RunWorkerAsync();
     }
@@ -48,7 +48,7 @@ namespace FendeNex
           // The two value bytes are parsed into a double. The reply must be exactly the echoed id
           // 0x0E plus two bytes.
           if (data.Length == 3 &&
-              data[0] == 0x0E &&
+              data[0] == SettingIndexes.ANTIBACTERIAL_TEMPERATURE &&
               AntibacterialModeTemperatureSetting.TryParse(data.Skip(1).Take(2).ToArray(), out value))
           {
             this.settings.AntibacterialModeTemperature.Value = value;

@@ -26,7 +26,7 @@ namespace FendeNex
       this.settings = newSettings;
 
       // Id 10 matches the freeze protection enable record in the apply payload.
-      base.SettingIndex = 10; // 0x0A
+      base.SettingIndex = SettingIndexes.FREEZE_PROTECTION_ENABLE;
 
       Worker.RunWorkerAsync();
     }
@@ -48,7 +48,7 @@ namespace FendeNex
           // The reply must be two bytes with echoed id 0x0A. Take(2) after Skip(1) can only yield
           // the single remaining byte.
           if (data.Length == 2 &&
-              data[0] == 0x0A &&
+              data[0] == SettingIndexes.FREEZE_PROTECTION_ENABLE &&
               FreezeProtectionEnableSetting.TryParse(data.Skip(1).Take(2).ToArray(), out value))
           {
             this.settings.FreezeProtectionEnable.Value = value;

@@ -26,7 +26,7 @@ namespace FendeNex
       this.settings = newSettings;
 
       // Id 11 matches the freeze protection temperature record in the apply payload.
-      base.SettingIndex = 11; // 0x0B
+      base.SettingIndex = SettingIndexes.FREEZE_PROTECTION_TEMPERATURE;
 
       Worker.RunWorkerAsync();
     }
@@ -48,7 +48,7 @@ namespace FendeNex
           // The reply must be three bytes, echo id 0x0B and carry two bytes that are parsed into a
           // double.
           if (data.Length == 3 &&
-              data[0] == 0x0B &&
+              data[0] == SettingIndexes.FREEZE_PROTECTION_TEMPERATURE &&
               FreezeProtectionTemperatureSetting.TryParse(data.Skip(1).Take(2).ToArray(), out value))
           {
             this.settings.FreezeProtectionTemperature.Value = value;

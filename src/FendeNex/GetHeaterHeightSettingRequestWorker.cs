@@ -27,7 +27,7 @@ namespace FendeNex
       this.settings = newSettings;
 
       // Id 2 matches the heater height record in the apply payload.
-      base.SettingIndex = 2; // 0x02
+      base.SettingIndex = SettingIndexes.HEATER_HEIGHT;
 
       Worker.RunWorkerAsync();
     }
@@ -48,7 +48,7 @@ namespace FendeNex
 
           // The reply must be three bytes, echo id 0x02 and carry a two-byte unsigned value.
           if (data.Length == 3 &&
-              data[0] == 0x02 &&
+              data[0] == SettingIndexes.HEATER_HEIGHT &&
               HeaterHeightSetting.TryParse(data.Skip(1).Take(2).ToArray(), out value))
           {
             this.settings.HeaterHeight.Value = value;

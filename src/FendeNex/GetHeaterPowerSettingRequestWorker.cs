@@ -11,7 +11,7 @@ namespace FendeNex
         {
             settings = newSettings;
 
-            SettingIndex = (byte)SettingIndexes.HEATER_POWER;
+            SettingIndex = SettingIndexes.HEATER_POWER;
 
             Worker.RunWorkerAsync();
         }
@@ -23,7 +23,7 @@ namespace FendeNex
                 case GetSettingRequestResults.RESPONSE_RECEIVED:
 
                     if (data.Length == 3 &&
-                        data[0] == (byte)SettingIndexes.HEATER_POWER &&
+                        data[0] == SettingIndexes.HEATER_POWER &&
                         HeaterPowerSetting.TryParse(data.Skip(1).Take(2).ToArray(), out ushort heaterPowerSettingValue))
                     {
                         settings.HeaterPower.Value = heaterPowerSettingValue;

@@ -27,7 +27,7 @@ namespace FendeNex
       this.settings = newSettings;
 
       // Id 1 matches the heater volume record in the apply payload.
-      base.SettingIndex = 1; // 0x01
+      base.SettingIndex = SettingIndexes.HEATER_VOLUME;
 
       Worker.RunWorkerAsync();
     }
@@ -48,7 +48,7 @@ namespace FendeNex
 
           // The reply must be three bytes, echo id 0x01 and carry a two-byte unsigned value.
           if (data.Length == 3 &&
-              data[0] == 0x01 &&
+              data[0] == SettingIndexes.HEATER_VOLUME &&
               HeaterVolumeSetting.TryParse(data.Skip(1).Take(2).ToArray(), out value))
           {
             this.settings.HeaterVolume.Value = value;

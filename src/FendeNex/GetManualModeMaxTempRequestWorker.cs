@@ -26,7 +26,7 @@ namespace FendeNex
       this.settings = newSettings;
 
       // Id 18 matches the manual mode maximum temperature record in the apply payload.
-      base.SettingIndex = 18; // 0x12
+      base.SettingIndex = SettingIndexes.MANUAL_MAXIMUM_TEMPERATURE;
 
       Worker.RunWorkerAsync();
     }
@@ -48,7 +48,7 @@ namespace FendeNex
           // The reply must be three bytes, echo id 0x12 and carry two bytes that are parsed into a
           // double.
           if (data.Length == 3 &&
-              data[0] == 0x12 &&
+              data[0] == SettingIndexes.MANUAL_MAXIMUM_TEMPERATURE &&
               MaximumTemperatureManualModeSetting.TryParse(data.Skip(1).Take(2).ToArray(), out value))
           {
             this.settings.MaximumTemperatureManualMode.Value = value;

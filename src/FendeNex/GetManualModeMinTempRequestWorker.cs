@@ -26,7 +26,7 @@ namespace FendeNex
       this.settings = newSettings;
 
       // Id 17 matches the manual mode minimum temperature record in the apply payload.
-      base.SettingIndex = 17; // 0x11
+      base.SettingIndex = SettingIndexes.MANUAL_MINIMUM_TEMPERATURE;
 
       Worker.RunWorkerAsync();
     }
@@ -48,7 +48,7 @@ namespace FendeNex
           // The reply must be three bytes, echo id 0x11 and carry two bytes that are parsed into a
           // double.
           if (data.Length == 3 &&
-              data[0] == 0x11 &&
+              data[0] == SettingIndexes.MANUAL_MINIMUM_TEMPERATURE &&
               MinimumTemperatureManualModeSetting.TryParse(data.Skip(1).Take(2).ToArray(), out value))
           {
             this.settings.MinimumTemperatureManualMode.Value = value;

@@ -11,7 +11,7 @@ namespace FendeNex
         {
             settings = newSettings;
 
-            SettingIndex = (byte)SettingIndexes.NO_WATER_PROTECTION_ENABLE;
+            SettingIndex = SettingIndexes.NO_WATER_PROTECTION_ENABLE;
 
             Worker.RunWorkerAsync();
         }
@@ -23,7 +23,7 @@ namespace FendeNex
                 case GetSettingRequestResults.RESPONSE_RECEIVED:
 
                     if (data.Length == 2 &&
-                        data[0] == (byte)SettingIndexes.NO_WATER_PROTECTION_ENABLE &&
+                        data[0] == SettingIndexes.NO_WATER_PROTECTION_ENABLE &&
                         NoWaterProtectionEnableSetting.TryParse(data.Skip(1).Take(1).ToArray(), out bool sensorTemperatureDifferentialValue))
                     {
                         settings.NoWaterProtectionEnable.Value = sensorTemperatureDifferentialValue;

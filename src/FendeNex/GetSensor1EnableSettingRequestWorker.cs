@@ -11,7 +11,7 @@ namespace FendeNex
         {
             settings = newSettings;
 
-            SettingIndex = (byte)SettingIndexes.SENSOR1_ENABLE;
+            SettingIndex = SettingIndexes.SENSOR1_ENABLE;
 
             Worker.RunWorkerAsync();
         }
@@ -22,7 +22,7 @@ namespace FendeNex
                 case GetSettingRequestResults.RESPONSE_RECEIVED:
 
                     if (data.Length == 2 &&
-                        data[0] == (byte)SettingIndexes.SENSOR1_ENABLE &&
+                        data[0] == SettingIndexes.SENSOR1_ENABLE &&
                         SensorEnableSetting.TryParse(data.Skip(1).Take(1).ToArray(), out bool sensorEnableSettingValue))
                     {
                         settings.SensorEnable[0].Value = sensorEnableSettingValue;

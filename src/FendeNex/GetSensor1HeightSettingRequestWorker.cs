@@ -27,7 +27,7 @@ namespace FendeNex
       this.settings = newSettings;
 
       // Id 7 is sensor height index 0, and ids 7 to 9 map to SensorHeight[0] through [2].
-      base.SettingIndex = 7; // 0x07
+      base.SettingIndex = SettingIndexes.SENSOR1_HEIGHT;
 
       Worker.RunWorkerAsync();
     }
@@ -48,7 +48,7 @@ namespace FendeNex
 
           // The reply must be three bytes, echo id 0x07 and carry a two-byte unsigned value.
           if (data.Length == 3 &&
-              data[0] == 0x07 &&
+              data[0] == SettingIndexes.SENSOR1_HEIGHT &&
               SensorHeightSetting.TryParse(data.Skip(1).Take(2).ToArray(), out value))
           {
             this.settings.SensorHeight[0].Value = value;

@@ -11,7 +11,7 @@ namespace FendeNex
         {
             settings = newSettings;
 
-            SettingIndex = (byte)SettingIndexes.SENSOR2_ENABLE;
+            SettingIndex = SettingIndexes.SENSOR2_ENABLE;
 
             Worker.RunWorkerAsync();
         }
@@ -23,7 +23,7 @@ namespace FendeNex
                 case GetSettingRequestResults.RESPONSE_RECEIVED:
 
                     if (data.Length == 2 &&
-                        data[0] == (byte)SettingIndexes.SENSOR2_ENABLE &&
+                        data[0] == SettingIndexes.SENSOR2_ENABLE &&
                         SensorEnableSetting.TryParse(data.Skip(1).Take(1).ToArray(), out bool sensorEnableSettingValue))
                     {
                         settings.SensorEnable[1].Value = sensorEnableSettingValue;

@@ -27,7 +27,7 @@ namespace FendeNex
       this.settings = newSettings;
 
       // Id 8 is sensor height index 1 in the apply payload.
-      base.SettingIndex = 8; // 0x08
+      base.SettingIndex = SettingIndexes.SENSOR2_HEIGHT;
 
       Worker.RunWorkerAsync();
     }
@@ -48,7 +48,7 @@ namespace FendeNex
 
           // The reply must be three bytes, echo id 0x08 and carry a two-byte unsigned value.
           if (data.Length == 3 &&
-              data[0] == 0x08 &&
+              data[0] == SettingIndexes.SENSOR2_HEIGHT &&
               SensorHeightSetting.TryParse(data.Skip(1).Take(2).ToArray(), out value))
           {
             this.settings.SensorHeight[1].Value = value;

@@ -26,7 +26,7 @@ namespace FendeNex
       this.settings = newSettings;
 
       // Id 6 is sensor enable index 2, and ids 4 to 6 map to SensorEnable[0] through [2].
-      base.SettingIndex = 6; // 0x06
+      base.SettingIndex = SettingIndexes.SENSOR3_ENABLE;
 
       Worker.RunWorkerAsync();
     }
@@ -47,7 +47,7 @@ namespace FendeNex
 
           // An enable reply is two bytes, the echoed id 0x06 and one value byte.
           if (data.Length == 2 &&
-              data[0] == 0x06 &&
+              data[0] == SettingIndexes.SENSOR3_ENABLE &&
               SensorEnableSetting.TryParse(data.Skip(1).Take(1).ToArray(), out value))
           {
             this.settings.SensorEnable[2].Value = value;

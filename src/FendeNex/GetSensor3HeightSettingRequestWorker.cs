@@ -11,7 +11,7 @@ namespace FendeNex
         {
             settings = newSettings;
 
-            SettingIndex = (byte)SettingIndexes.SENSOR3_HEIGHT;
+            SettingIndex = SettingIndexes.SENSOR3_HEIGHT;
 
             Worker.RunWorkerAsync();
         }
@@ -23,7 +23,7 @@ namespace FendeNex
                 case GetSettingRequestResults.RESPONSE_RECEIVED:
 
                     if (data.Length == 3 &&
-                        data[0] == (byte)SettingIndexes.SENSOR3_HEIGHT &&
+                        data[0] == SettingIndexes.SENSOR3_HEIGHT &&
                         SensorHeightSetting.TryParse(data.Skip(1).Take(2).ToArray(), out ushort sensorHeightSettingValue))
                     {
                         settings.SensorHeight[2].Value = sensorHeightSettingValue;

@@ -11,7 +11,7 @@ namespace FendeNex
         {
             settings = newSettings;
 
-            SettingIndex = (byte)SettingIndexes.TEMPERATURE_HYSTERESIS;
+            SettingIndex = SettingIndexes.TEMPERATURE_HYSTERESIS;
 
             Worker.RunWorkerAsync();
         }
@@ -23,7 +23,7 @@ namespace FendeNex
                 case GetSettingRequestResults.RESPONSE_RECEIVED:
 
                     if (data.Length == 3 &&
-                        data[0] == (byte)SettingIndexes.TEMPERATURE_HYSTERESIS &&
+                        data[0] == SettingIndexes.TEMPERATURE_HYSTERESIS &&
                         TemperatureHysteresisSetting.TryParse(data.Skip(1).Take(2).ToArray(), out double temperatureHysteresisValue))
                     {
                         settings.TemperatureHysteresis.Value = temperatureHysteresisValue;

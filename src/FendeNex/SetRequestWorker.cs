@@ -76,7 +76,7 @@ namespace FendeNex
                         {
                             byte[] receivedData = Protocol.GetData(managerId);  // GET THE RESPONSE DATA IF PERSENT 
 
-                            if (receivedData != null && receivedData.Length == 2 && 10 == BitConverter.ToUInt16(receivedData, 0))
+                            if (receivedData != null && receivedData.Length == 2 && CodesOfOperation.SET_SETTINGS == BitConverter.ToUInt16(receivedData, 0))
                             {
                                 ResultCallback(EncryptableRequestResults.RESPONSE_RECEIVED);
 
@@ -92,7 +92,7 @@ namespace FendeNex
 
                             if (receivedData != null && receivedData.Length == 2)
                             {
-                                if (10 == BitConverter.ToUInt16(receivedData, 0))
+                                if (CodesOfOperation.SET_SETTINGS == BitConverter.ToUInt16(receivedData, 0))
                                 {
                                     ResultCallback(EncryptableRequestResults.REQUEST_REJECTED);
 
