@@ -8,7 +8,7 @@ namespace FendeNex
     internal class AntibacterialModeHoldTimeSetting
     {
         /// <summary>
-        /// Range 10 to 180 inclusive, also written as literals in both TryParse methods.
+        /// Range 10 to 180 inclusive.
         /// </summary>
         public const UInt16 MinValue = 10;
         public const UInt16 MaxValue = 180;
@@ -55,7 +55,7 @@ namespace FendeNex
         {
             // Null, non-numeric, negative or too-large text fails UInt16.TryParse; 9 and 181 fail
             // the range check.
-            if (UInt16.TryParse(String, out Value) && Value >= 10 && Value <= 180)
+            if (UInt16.TryParse(String, out Value) && Value >= MinValue && Value <= MaxValue)
             {
                 return true;
             }
@@ -78,7 +78,7 @@ namespace FendeNex
                 // reads as 30.
                 Value = BitConverter.ToUInt16(ByteArray, 0x00);
 
-                if (Value >= 10 && Value <= 180)
+                if (Value >= MinValue && Value <= MaxValue)
                 {
                     return true;
                 }

@@ -7,9 +7,6 @@ namespace FendeNex
     /// </summary>
     internal class AntibacterialModePeriodSetting
     {
-        /// <summary>
-        /// These limits are repeated as literals in both TryParse methods.
-        /// </summary>
         public const UInt16 MinValue = 1;
         public const UInt16 MaxValue = 10000;
         private UInt16 value;
@@ -52,7 +49,7 @@ namespace FendeNex
         public static Boolean TryParse(String String, out UInt16 Value)
         {
             // Zero fails the range check even though it is a valid UInt16.
-            if (UInt16.TryParse(String, out Value) && Value >= 1 && Value <= 10000)
+            if (UInt16.TryParse(String, out Value) && Value >= MinValue && Value <= MaxValue)
             {
                 return true;
             }
@@ -73,7 +70,7 @@ namespace FendeNex
                 // Little-endian on Windows: 0x10 0x27 reads as 10000.
                 Value = BitConverter.ToUInt16(ByteArray, 0x00);
 
-                if (Value >= 1 && Value <= 10000)
+                if (Value >= MinValue && Value <= MaxValue)
                 {
                     return true;
                 }
