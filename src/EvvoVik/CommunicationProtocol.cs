@@ -140,7 +140,7 @@ namespace EvvoVik
                     //--Check DCRC-----------
                     instance.ReceivedDcrc = instance.Buffer[instance.Count];
 
-                    Crc8 NewCrc = new Crc8(instance.Buffer.ToArray(), instance.ReceivedDlen + HEADER_SIZE);
+                    Crc8 NewCrc = new Crc8(instance.Buffer, instance.ReceivedDlen + HEADER_SIZE);
 
                     if (instance.ReceivedDcrc == NewCrc.Value)
                     {
@@ -221,8 +221,8 @@ namespace EvvoVik
             }
             else
             {
-                outgoingMessage.Add((byte)0);        // DLEN (LSB)
-                outgoingMessage.Add((byte)0);        // DLEN (MSB)
+                outgoingMessage.Add(0);        // DLEN (LSB)
+                outgoingMessage.Add(0);        // DLEN (MSB)
             }
 
             if (data != null)
@@ -236,7 +236,7 @@ namespace EvvoVik
             Crc8 outgoingCrc = new Crc8(outgoingMessage.ToArray(), outgoingMessage.Count);
 
             outgoingMessage.Add(outgoingCrc.Value);
-            outgoingMessage.Add((byte)(END_OF_FRAME));
+            outgoingMessage.Add(END_OF_FRAME);
 
             return outgoingMessage.ToArray();
         }
@@ -269,7 +269,7 @@ namespace EvvoVik
         }
         public byte[] GetData(int index)
         {
-            return messageInstances[index].Buffer.Skip(5).Take(messageInstances[index].ReceivedDlen).ToArray();
+            return messageInstances[index].Buffer.Skip(HEADER_SIZE).Take(messageInstances[index].ReceivedDlen).ToArray();
         }
         public void ReleaseInstance(int Index)
         {
