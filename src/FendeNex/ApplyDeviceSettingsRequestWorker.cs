@@ -42,7 +42,7 @@ namespace FendeNex
     /// <summary>
     /// Holds the number of SECONDS until the request times out, if no response is received.
     /// </summary>
-    private int retryAttempts;
+    private int timeoutSeconds;
     
     /// <summary>
     /// Holds the payload to transmit with the message.
@@ -52,11 +52,11 @@ namespace FendeNex
     /// <summary>
     /// Initializes a new instance of the ApplyDeviceSettingsRequestWorker class.
     /// </summary>
-    /// <param name="newRetryAttempts">Specifies the number of SECONDS until the request times out, if no response is received.</param>
+    /// <param name="newTimeoutSeconds">Specifies the number of SECONDS until the request times out, if no response is received.</param>
     /// <param name="newCallback">Reference to a ProgressChangeEventHandler to be used to communicate with the caller.</param>
     /// <param name="newDeviceSettings">Specifies the new device settings.</param>
     /// <param name="currentDeviceSettings">Specifies the current device settings.</param>
-    public ApplyDeviceSettingsRequestWorker(int newRetryAttempts, System.ComponentModel.ProgressChangedEventHandler newCallback, DeviceSettings newDeviceSettings, DeviceSettings currentDeviceSettings) 
+    public ApplyDeviceSettingsRequestWorker(int newTimeoutSeconds, System.ComponentModel.ProgressChangedEventHandler newCallback, DeviceSettings newDeviceSettings, DeviceSettings currentDeviceSettings) 
       : base(0x01, newCallback)
     {
       // bufferOffset is the write position in payload and always equals the number of bytes
@@ -66,7 +66,7 @@ namespace FendeNex
       //
       // Init variables.
       //
-      this.retryAttempts = newRetryAttempts;
+      this.timeoutSeconds = newTimeoutSeconds;
       this.currentSettings = currentDeviceSettings;
       this.newSettings = newDeviceSettings;
       // The buffer starts at three bytes, sized for one id-plus-two-byte record. Three-byte blocks
@@ -406,11 +406,11 @@ namespace FendeNex
         // Process the next availalbe message. No linq here, because
         // of performance reasons.
         //
-        int buffer;
+        int messageIndex;
 
-        if (Protocol.HasReadyMessage(out buffer))
+        if (Protocol.HasReadyMessage(out messageIndex))
         {
-          switch (Protocol.GetCodeOfOperation(buffer))
+          switch (Protocol.GetCodeOfOperation(messageIndex))
           {
             // A message counts as an acknowledgement only while the worker is waiting, and only if
             // its two data bytes decode to 0x0A, the operation code used when the request was
@@ -418,7 +418,7 @@ namespace FendeNex
             case CodesOfOperation.ACK:
               if (this.State == ApplyDeviceSettingsRequestWorker.States.WAIT_RESPONSE)
               {
-                byte[] data = Protocol.GetData(buffer);
+                byte[] data = Protocol.GetData(messageIndex);
 
                 if (data != null && data.Length == 2 && CodesOfOperation.SET_SETTINGS == BitConverter.ToUInt16(data, 0))
                 {
@@ -437,7 +437,7 @@ namespace FendeNex
             case CodesOfOperation.NACK:
               if (this.State == ApplyDeviceSettingsRequestWorker.States.WAIT_RESPONSE)
               {
-                byte[] data = Protocol.GetData(buffer);
+                byte[] data = Protocol.GetData(messageIndex);
 
                 if (data != null && data.Length == 2 && CodesOfOperation.SET_SETTINGS == BitConverter.ToUInt16(data, 0))
                 {
@@ -457,7 +457,7 @@ namespace FendeNex
 
           // The buffer is released for every ready message, including codes that are not handled,
           // so that slots are not leaked.
-          Protocol.ReleaseInstance(buffer);
+          Protocol.ReleaseInstance(messageIndex);
         }
 
         //
@@ -475,7 +475,7 @@ namespace FendeNex
             //
             Worker.ReportProgress(RequestEvents.REQUEST_EVENT_UTILITY_SEND_OVER_SERIAL, message);
 
-            ChangeState(ApplyDeviceSettingsRequestWorker.States.WAIT_RESPONSE, (uint)this.retryAttempts);
+            ChangeState(ApplyDeviceSettingsRequestWorker.States.WAIT_RESPONSE, (uint)this.timeoutSeconds);
             break;
 
           case ApplyDeviceSettingsRequestWorker.States.WAIT_RESPONSE:

@@ -33,23 +33,23 @@ namespace FendeNex
         // Process the next availalbe message. No linq here, because
         // of performance reasons.
         //
-        int buffer;
+        int messageIndex;
 
-        if (Protocol.HasReadyMessage(out buffer))
+        if (Protocol.HasReadyMessage(out messageIndex))
         {
-          switch (Protocol.GetCodeOfOperation(buffer))
+          switch (Protocol.GetCodeOfOperation(messageIndex))
           {
             // Only code 0xFFFE is logged. Its data goes out as a timestamped hyphen-separated hex
             // string under progress code 100052, and all other messages are consumed and dropped.
             case CodesOfOperation.DEBUG_MESSAGE:
-              Worker.ReportProgress(RequestEvents.REQUEST_EVENT_UTILITY_ADD_TO_CONSOLE, "[" + DateTime.Now.ToString() + "]: " + BitConverter.ToString(Protocol.GetData(buffer)));
+              Worker.ReportProgress(RequestEvents.REQUEST_EVENT_UTILITY_ADD_TO_CONSOLE, "[" + DateTime.Now.ToString() + "]: " + BitConverter.ToString(Protocol.GetData(messageIndex)));
               break;
               
             default:
               break;
           }
 
-          Protocol.ReleaseInstance(buffer);
+          Protocol.ReleaseInstance(messageIndex);
         }
         else
         {

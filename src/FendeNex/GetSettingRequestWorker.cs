@@ -53,9 +53,9 @@ namespace FendeNex
             {
                 // RESPONSES RECEPTION
 
-                if (Protocol.HasReadyMessage(out int managerId))
+                if (Protocol.HasReadyMessage(out int messageIndex))
                 {
-                    int codeOfOperation = Protocol.GetCodeOfOperation(managerId);
+                    int codeOfOperation = Protocol.GetCodeOfOperation(messageIndex);
 
                     // NACK
 
@@ -69,7 +69,7 @@ namespace FendeNex
 
                     else if (codeOfOperation == CodesOfOperation.PROV_SETTING)
                     {
-                        byte[] responseData = Protocol.GetData(managerId);  // GET THE RESPONSE DATA IF PERSENT 
+                        byte[] responseData = Protocol.GetData(messageIndex);  // GET THE RESPONSE DATA IF PERSENT 
 
                         if (responseData != null && ResultCallback(GetSettingRequestResults.RESPONSE_RECEIVED, responseData))
                         {
@@ -77,15 +77,13 @@ namespace FendeNex
                         }
                     }
 
-                    Protocol.ReleaseInstance(managerId);  // OMISSION OF THE CONTROL OF THIS OPERATION
+                    Protocol.ReleaseInstance(messageIndex);  // OMISSION OF THE CONTROL OF THIS OPERATION
                 }
 
 
-                int state = State;  // READ THE CURRENT STATE
-
                 // STATE MACHINE 
 
-                switch (state)
+                switch (State)
                 {
                     // GET_SETTING REQUEST 
 

@@ -64,9 +64,9 @@ namespace FendeNex
             {
                 // RESPONSES RECEPTION
 
-                if (Protocol.HasReadyMessage(out int managerId))
+                if (Protocol.HasReadyMessage(out int messageIndex))
                 {
-                    int codeOfOperation = Protocol.GetCodeOfOperation(managerId);
+                    int codeOfOperation = Protocol.GetCodeOfOperation(messageIndex);
 
                     // ACK
 
@@ -74,7 +74,7 @@ namespace FendeNex
                     {
                         if (State == States.WAIT_RESPONSE)  // IF THIS IS THE RESPONSE TO THE REQUEST
                         {
-                            byte[] receivedData = Protocol.GetData(managerId);  // GET THE RESPONSE DATA IF PERSENT 
+                            byte[] receivedData = Protocol.GetData(messageIndex);  // GET THE RESPONSE DATA IF PERSENT 
 
                             if (receivedData != null && receivedData.Length == 2 && CodesOfOperation.SET_SETTINGS == BitConverter.ToUInt16(receivedData, 0))
                             {
@@ -88,7 +88,7 @@ namespace FendeNex
                     {
                         if (State == States.WAIT_RESPONSE)  // IF THIS IS THE RESPONSE TO THE REQUEST
                         {
-                            byte[] receivedData = Protocol.GetData(managerId);  // GET THE RESPONSE DATA IF PERSENT 
+                            byte[] receivedData = Protocol.GetData(messageIndex);  // GET THE RESPONSE DATA IF PERSENT 
 
                             if (receivedData != null && receivedData.Length == 2)
                             {
@@ -102,7 +102,7 @@ namespace FendeNex
                         }
                     }
 
-                    Protocol.ReleaseInstance(managerId);  // OMISSION OF THE CONTROL OF THIS OPERATION
+                    Protocol.ReleaseInstance(messageIndex);  // OMISSION OF THE CONTROL OF THIS OPERATION
                 }
 
 
@@ -114,9 +114,9 @@ namespace FendeNex
 
                     case States.SEND_REQUEST:
 
-                        byte[] encryptedMessage = Protocol.CreateMessage(CodesOfOperation.SET_SETTINGS, requestData);
+                        byte[] request = Protocol.CreateMessage(CodesOfOperation.SET_SETTINGS, requestData);
 
-                        Worker.ReportProgress(RequestEvents.REQUEST_EVENT_UTILITY_SEND_OVER_SERIAL, encryptedMessage);  // SEND THE MESSAGE
+                        Worker.ReportProgress(RequestEvents.REQUEST_EVENT_UTILITY_SEND_OVER_SERIAL, request);  // SEND THE MESSAGE
 
                         ChangeState(States.WAIT_RESPONSE, 30); // CHANGE THE SEND_REQUEST STATE TIMEOUT VALUE 
 
