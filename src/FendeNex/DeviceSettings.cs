@@ -26,7 +26,7 @@ namespace FendeNex
 
         private FreezeProtectionEnableSetting freezeProtectionEnable;
         private FreezeProtectionTemperatureSetting freezeProtectionTemperature;
-        private NoWaterProtectionEnableSetting waterProtectionEnable;
+        private NoWaterProtectionEnableSetting noWaterProtectionEnable;
 
         private AntibacterialModeEnableSetting antibacterialModeEnable;
         private AntibacterialModeTemperatureSetting antibacterialModeTemperature;
@@ -90,8 +90,8 @@ namespace FendeNex
 
         public NoWaterProtectionEnableSetting NoWaterProtectionEnable
         {
-            get { return this.waterProtectionEnable; }
-            set { this.waterProtectionEnable = value; }
+            get { return this.noWaterProtectionEnable; }
+            set { this.noWaterProtectionEnable = value; }
         }
 
         public AntibacterialModeEnableSetting AntibacterialModeEnable
@@ -148,7 +148,7 @@ namespace FendeNex
 
             this.freezeProtectionEnable = new FreezeProtectionEnableSetting();
             this.freezeProtectionTemperature = new FreezeProtectionTemperatureSetting();
-            this.waterProtectionEnable = new NoWaterProtectionEnableSetting();
+            this.noWaterProtectionEnable = new NoWaterProtectionEnableSetting();
 
             this.antibacterialModeEnable = new AntibacterialModeEnableSetting();
             this.antibacterialModeTemperature = new AntibacterialModeTemperatureSetting();

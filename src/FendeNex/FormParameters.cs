@@ -39,10 +39,7 @@ namespace FendeNex
         private bool freezeProtectionState;
         private string freezeProtectionValue;
 
-        /// <summary>
-        /// The field name differs from its property NoWaterProtectionState.
-        /// </summary>
-        private bool waterProtectionState;
+        private bool noWaterProtectionState;
 
         /// <summary>
         /// The antibacterial group pairs an enable flag with temperature, period and hold time
@@ -224,18 +221,15 @@ namespace FendeNex
                 freezeProtectionValue = value;
             }
         }
-        /// <summary>
-        /// Backed by waterProtectionState despite the different name.
-        /// </summary>
         public bool NoWaterProtectionState
         {
             get
             {
-                return waterProtectionState;
+                return noWaterProtectionState;
             }
             set
             {
-                waterProtectionState = value;
+                noWaterProtectionState = value;
             }
         }
         public string MinimumTemperatureManualModeValue
@@ -328,7 +322,7 @@ namespace FendeNex
             sensor3HeightValue = string.Empty;
             freezeProtectionState = false;
             freezeProtectionValue = string.Empty;
-            waterProtectionState = false;
+            noWaterProtectionState = false;
             antibacterialModeState = false;
             antibacterialModeTemperatureValue = string.Empty;
             antibacterialModePeriodValue = string.Empty;

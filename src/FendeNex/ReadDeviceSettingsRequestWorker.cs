@@ -7,7 +7,7 @@ namespace FendeNex
     {
         private readonly int retryAttempts;
 
-        private RequestWorker activeRequestWorkers;
+        private RequestWorker activeRequestWorker;
 
 
         /// <summary>
@@ -22,7 +22,7 @@ namespace FendeNex
 
             //  INITIALLY CALL THE HEATER POWER REQUEST
 
-            activeRequestWorkers = new GetHeaterPowerSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), deviceSettings);
+            activeRequestWorker = new GetHeaterPowerSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), deviceSettings);
 
             Worker.DoWork += Tick;
             Worker.RunWorkerAsync();
@@ -32,9 +32,9 @@ namespace FendeNex
         {
             // PROCESSING NEW DATA BY ACTIVE REQUEST
 
-            if (activeRequestWorkers != null)
+            if (activeRequestWorker != null)
             {
-                activeRequestWorkers.ProcessReceivedData(newData);
+                activeRequestWorker.ProcessReceivedData(newData);
             }
         }
 
@@ -65,24 +65,24 @@ namespace FendeNex
 					break;
 
 
-                case RequestEvents.REQUEST_EVENT_GET_HEATER_POWER_SETTING_SUCCESS: activeRequestWorkers = new GetHeaterVolumeSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case RequestEvents.REQUEST_EVENT_GET_HEATER_VOLUME_SETTING_SUCCESS: activeRequestWorkers = new GetHeaterHeightSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case RequestEvents.REQUEST_EVENT_GET_HEATER_HEIGHT_SETTING_SUCCESS: activeRequestWorkers = new GetTemperatureHyteresisSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case RequestEvents.REQUEST_EVENT_GET_TEMPERATURE_HYSTERESIS_SETTING_SUCCESS: activeRequestWorkers = new GetSensor1EnableSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case RequestEvents.REQUEST_EVENT_GET_SENSOR1_ENABLE_SETTING_SUCCESS: activeRequestWorkers = new GetSensor2EnableSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case RequestEvents.REQUEST_EVENT_GET_SENSOR2_ENABLE_SETTING_SUCCESS: activeRequestWorkers = new GetSensor3EnableSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case RequestEvents.REQUEST_EVENT_GET_SENSOR3_ENABLE_SETTING_SUCCESS: activeRequestWorkers = new GetSensor1HeightSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case RequestEvents.REQUEST_EVENT_GET_SENSOR1_HEIGHT_SETTING_SUCCESS: activeRequestWorkers = new GetSensor2HeightSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case RequestEvents.REQUEST_EVENT_GET_SENSOR2_HEIGHT_SETTING_SUCCESS: activeRequestWorkers = new GetSensor3HeightSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case RequestEvents.REQUEST_EVENT_GET_SENSOR3_HEIGHT_SETTING_SUCCESS: activeRequestWorkers = new GetFreezeProtectionEnableRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case RequestEvents.REQUEST_EVENT_GET_FREEZE_PROTECTION_ENABLE_SETTING_SUCCESS: activeRequestWorkers = new GetFreezeProtectionTemperatureSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case RequestEvents.REQUEST_EVENT_GET_FREEZE_PROTECTION_TEMPERATURE_SETTING_SUCCESS: activeRequestWorkers = new GetNoWaterProtectionEnableSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case RequestEvents.REQUEST_EVENT_GET_NO_WATER_PROTECTION_ENABLE_SETTING_SUCCESS: activeRequestWorkers = new GetAntibacterialModeEnableRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case RequestEvents.REQUEST_EVENT_GET_ANTIBACTERIAL_MODE_ENABLE_SETTING_SUCCESS: activeRequestWorkers = new GetAntibacterialModeTemperatureRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case RequestEvents.REQUEST_EVENT_GET_ANTIBACTERIAL_MODE_TEMPERATURE_SETTING_SUCCESS: activeRequestWorkers = new GetAntibacterialModePeriodRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case RequestEvents.REQUEST_EVENT_GET_ANTIBACTERIAL_MODE_PERIOD_SETTING_SUCCESS: activeRequestWorkers = new GetAntibacterialModeHoldTimeRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case RequestEvents.REQUEST_EVENT_GET_ANTIBACTERIAL_MODE_HOLD_TIME_SETTING_SUCCESS: activeRequestWorkers = new GetManualModeMinTempRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
-                case RequestEvents.REQUEST_EVENT_GET_MANUAL_MODE_MIN_TEMPERATURE_SETTING_SUCCESS: activeRequestWorkers = new GetManualModeMaxTempRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_HEATER_POWER_SETTING_SUCCESS: activeRequestWorker = new GetHeaterVolumeSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_HEATER_VOLUME_SETTING_SUCCESS: activeRequestWorker = new GetHeaterHeightSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_HEATER_HEIGHT_SETTING_SUCCESS: activeRequestWorker = new GetTemperatureHyteresisSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_TEMPERATURE_HYSTERESIS_SETTING_SUCCESS: activeRequestWorker = new GetSensor1EnableSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_SENSOR1_ENABLE_SETTING_SUCCESS: activeRequestWorker = new GetSensor2EnableSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_SENSOR2_ENABLE_SETTING_SUCCESS: activeRequestWorker = new GetSensor3EnableSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_SENSOR3_ENABLE_SETTING_SUCCESS: activeRequestWorker = new GetSensor1HeightSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_SENSOR1_HEIGHT_SETTING_SUCCESS: activeRequestWorker = new GetSensor2HeightSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_SENSOR2_HEIGHT_SETTING_SUCCESS: activeRequestWorker = new GetSensor3HeightSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_SENSOR3_HEIGHT_SETTING_SUCCESS: activeRequestWorker = new GetFreezeProtectionEnableRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_FREEZE_PROTECTION_ENABLE_SETTING_SUCCESS: activeRequestWorker = new GetFreezeProtectionTemperatureSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_FREEZE_PROTECTION_TEMPERATURE_SETTING_SUCCESS: activeRequestWorker = new GetNoWaterProtectionEnableSettingRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_NO_WATER_PROTECTION_ENABLE_SETTING_SUCCESS: activeRequestWorker = new GetAntibacterialModeEnableRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_ANTIBACTERIAL_MODE_ENABLE_SETTING_SUCCESS: activeRequestWorker = new GetAntibacterialModeTemperatureRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_ANTIBACTERIAL_MODE_TEMPERATURE_SETTING_SUCCESS: activeRequestWorker = new GetAntibacterialModePeriodRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_ANTIBACTERIAL_MODE_PERIOD_SETTING_SUCCESS: activeRequestWorker = new GetAntibacterialModeHoldTimeRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_ANTIBACTERIAL_MODE_HOLD_TIME_SETTING_SUCCESS: activeRequestWorker = new GetManualModeMinTempRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
+                case RequestEvents.REQUEST_EVENT_GET_MANUAL_MODE_MIN_TEMPERATURE_SETTING_SUCCESS: activeRequestWorker = new GetManualModeMaxTempRequestWorker(retryAttempts, new ProgressChangedEventHandler(RequestCallback), e.UserState as DeviceSettings); break;
 
                 case RequestEvents.REQUEST_EVENT_GET_MANUAL_MODE_MAX_TEMPERATURE_SETTING_SUCCESS:
 
